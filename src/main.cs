@@ -38,22 +38,38 @@ namespace DESKTOP_POS
 
         private void CUSTOMERToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            business main = new business();
+            main.MdiParent = this;
+            main.Show();
+        }
+
+        private void BUSINESSINFORMATIONToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            businessinformation main = new businessinformation();
+            main.MdiParent = this;
+            main.Show();
+        }
+
+        private void CHANGEPASSWORDToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            cngepassword main = new cngepassword();
+            main.MdiParent = this;
+            main.Show();
         }
 
         private void SUPPLIERToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // This hides the window rather than closing it, so the window and its menu stay alive.
-            // The new screen opens as a separate top-level window, not an MDI child. The handlers
-            // below follow the same pattern.
-            this.Hide();
+            // The screen opens as an MDI child, so this window and its menu stay in view. The
+            // handlers below follow the same pattern.
             supplier main = new supplier();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void uNITOFMEASUREMENTToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             uom main = new uom();
+            main.MdiParent = this;
             main.Show();
         }
 
@@ -62,43 +78,43 @@ namespace DESKTOP_POS
         /// </summary>
         private void PRODUCTINFORMATIONToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             item main = new item();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void STOCKToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             stock main = new stock();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void EMPLOYEEToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             employee main = new employee();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void mANAGETAXGROUPToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             taxform main = new taxform();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void mANAGEHSNCODEToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
-            hsnfrm main = new hsnfrm();
+            taxandhsn main = new taxandhsn();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void mANAGECATEGORYToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             item_category main = new item_category();
+            main.MdiParent = this;
             main.Show();
         }
 
@@ -108,8 +124,8 @@ namespace DESKTOP_POS
         /// </summary>
         private void salesEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             stock main = new stock();
+            main.MdiParent = this;
             main.Show();
         }
 
@@ -118,15 +134,15 @@ namespace DESKTOP_POS
         /// </summary>
         private void salesEntryToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            this.Hide();
             salesentry main = new salesentry();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void outOfStockToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            this.Hide();
             outofstockfrm main = new outofstockfrm();
+            main.MdiParent = this;
             main.Show();
         }
 
@@ -135,22 +151,22 @@ namespace DESKTOP_POS
         /// </summary>
         private void LISTOFITEMToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             item main = new item();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void viewSalesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             viewsalesbillfrm main = new viewsalesbillfrm();
+            main.MdiParent = this;
             main.Show();
         }
 
         private void vIEWSALEDETAILSToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.Hide();
             viewsalesdetails main = new viewsalesdetails();
+            main.MdiParent = this;
             main.Show();
         }
 

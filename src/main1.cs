@@ -16,6 +16,8 @@ namespace DESKTOP_POS
         internal ToolStripMenuItem SUPPLIERToolStripMenuItem;
         internal ToolStripSeparator ToolStripMenuItem4;
         internal ToolStripMenuItem EMPLOYEEToolStripMenuItem;
+        internal ToolStripMenuItem BUSINESSINFORMATIONToolStripMenuItem;
+        internal ToolStripMenuItem CHANGEPASSWORDToolStripMenuItem;
         internal ToolStripMenuItem ViewMenu;
         internal ToolStripMenuItem PRODUCTINFORMATIONToolStripMenuItem;
         private ToolStripMenuItem uNITOFMEASUREMENTToolStripMenuItem;
@@ -57,6 +59,8 @@ namespace DESKTOP_POS
             this.SUPPLIERToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
             this.EMPLOYEEToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.BUSINESSINFORMATIONToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.CHANGEPASSWORDToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ViewMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.PRODUCTINFORMATIONToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.LISTOFITEMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -98,7 +102,9 @@ namespace DESKTOP_POS
             this.CUSTOMERToolStripMenuItem,
             this.SUPPLIERToolStripMenuItem,
             this.ToolStripMenuItem4,
-            this.EMPLOYEEToolStripMenuItem});
+            this.EMPLOYEEToolStripMenuItem,
+            this.BUSINESSINFORMATIONToolStripMenuItem,
+            this.CHANGEPASSWORDToolStripMenuItem});
             this.EditMenu.Name = "EditMenu";
             this.EditMenu.Size = new System.Drawing.Size(110, 20);
             this.EditMenu.Text = "&PRIMARY SETUP";
@@ -133,6 +139,20 @@ namespace DESKTOP_POS
             this.EMPLOYEEToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.EMPLOYEEToolStripMenuItem.Text = "EMPLOYEE";
             this.EMPLOYEEToolStripMenuItem.Click += new System.EventHandler(this.EMPLOYEEToolStripMenuItem_Click);
+            // 
+            // BUSINESSINFORMATIONToolStripMenuItem
+            // 
+            this.BUSINESSINFORMATIONToolStripMenuItem.Name = "BUSINESSINFORMATIONToolStripMenuItem";
+            this.BUSINESSINFORMATIONToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.BUSINESSINFORMATIONToolStripMenuItem.Text = "BUSINESS INFORMATION";
+            this.BUSINESSINFORMATIONToolStripMenuItem.Click += new System.EventHandler(this.BUSINESSINFORMATIONToolStripMenuItem_Click);
+            // 
+            // CHANGEPASSWORDToolStripMenuItem
+            // 
+            this.CHANGEPASSWORDToolStripMenuItem.Name = "CHANGEPASSWORDToolStripMenuItem";
+            this.CHANGEPASSWORDToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.CHANGEPASSWORDToolStripMenuItem.Text = "CHANGE PASSWORD";
+            this.CHANGEPASSWORDToolStripMenuItem.Click += new System.EventHandler(this.CHANGEPASSWORDToolStripMenuItem_Click);
             // 
             // ViewMenu
             // 

@@ -108,12 +108,12 @@ public class taxform : Form
 			{
 				// The flag is reset before any screen is rebuilt, so a taxform created afterwards
 				// shows its list.
-				addhsn.btnaddhsn = "NO";
+				DESKTOP_POS.addhsn.btnaddhsn = "NO";
 				// The whole MDI parent is closed and a new one is built to host the calling
 				// screen.
 				MdiParent.Close();
 				Close();
-				frmmdiparent frmmdiparent = new frmmdiparent();
+				main frmmdiparent = new main();
 				frmmdiparent.Show();
 				addhsn addhsn = new addhsn();
 				addhsn.MdiParent = frmmdiparent;
@@ -124,7 +124,7 @@ public class taxform : Form
 				taxandhsn.btnaddtaxth = "NO";
 				MdiParent.Close();
 				Close();
-				frmmdiparent frmmdiparent2 = new frmmdiparent();
+				main frmmdiparent2 = new main();
 				frmmdiparent2.Show();
 				taxform taxform = new taxform();
 				taxform.MdiParent = frmmdiparent2;
@@ -172,21 +172,21 @@ public class taxform : Form
 	{
 		if (addhsn.btnaddhsn == "YES")
 		{
-			addhsn.btnaddhsn = "NO";
+			DESKTOP_POS.addhsn.btnaddhsn = "NO";
 			MdiParent.Close();
 			Close();
-			frmmdiparent frmmdiparent = new frmmdiparent();
+			main frmmdiparent = new main();
 			frmmdiparent.Show();
-			addcategory addcategory = new addcategory();
-			addcategory.MdiParent = frmmdiparent;
-			addcategory.Show();
+			addhsn addhsn = new addhsn();
+			addhsn.MdiParent = frmmdiparent;
+			addhsn.Show();
 		}
 		else if (taxandhsn.btnaddtaxth == "YES")
 		{
-			taxandhsn.btnaddtaxth = "NO";
+			DESKTOP_POS.taxandhsn.btnaddtaxth = "NO";
 			MdiParent.Close();
 			Close();
-			frmmdiparent frmmdiparent2 = new frmmdiparent();
+			main frmmdiparent2 = new main();
 			frmmdiparent2.Show();
 			taxandhsn taxandhsn = new taxandhsn();
 			taxandhsn.MdiParent = frmmdiparent2;

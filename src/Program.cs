@@ -1,0 +1,64 @@
+using System;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace DESKTOP_POS
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            start();
+            // The screens hide and show one another, so the program ends once none is visible.
+            Application.Idle += (sender, e) =>
+            {
+                if (!Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.MdiParent == null))
+                {
+                    Application.ExitThread();
+                }
+            };
+            Application.Run();
+        }
+
+        /// <summary>
+        /// Creates db_billing.db in the working directory from schema.sql when it is absent. With
+        /// no business saved yet, main opens with businessinformation for the first-run setup;
+        /// otherwise the login opens.
+        /// </summary>
+        internal static void start()
+        {
+            if (!File.Exists("db_billing.db"))
+            {
+                string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
+                using (SQLiteConnection con = new SQLiteConnection("Data Source=db_billing.db;Version=3;"))
+                {
+                    con.Open();
+                    new SQLiteCommand(schema, con).ExecuteNonQuery();
+                }
+            }
+            long businesses;
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=db_billing.db;Version=3;"))
+            {
+                con.Open();
+                businesses = (long)new SQLiteCommand("select count(*) from tbl_business", con).ExecuteScalar();
+            }
+            if (businesses == 0)
+            {
+                main main = new main();
+                main.Show();
+                businessinformation businessinformation = new businessinformation();
+                businessinformation.MdiParent = main;
+                businessinformation.Show();
+            }
+            else
+            {
+                new Form1().Show();
+            }
+        }
+    }
+}
