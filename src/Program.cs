@@ -26,11 +26,9 @@ namespace DESKTOP_POS
         }
 
         /// <summary>
-        /// Creates db_billing.db in the working directory from schema.sql when it is absent. With
-        /// no business saved yet, main opens with businessinformation for the first-run setup;
-        /// otherwise the login opens.
+        /// Creates db_billing.db in the working directory from schema.sql when it is absent.
         /// </summary>
-        internal static void start()
+        internal static void createdatabase()
         {
             if (!File.Exists("db_billing.db"))
             {
@@ -41,6 +39,15 @@ namespace DESKTOP_POS
                     new SQLiteCommand(schema, con).ExecuteNonQuery();
                 }
             }
+        }
+
+        /// <summary>
+        /// With no business saved yet, main opens with businessinformation for the first-run
+        /// setup; otherwise the login opens.
+        /// </summary>
+        internal static void start()
+        {
+            createdatabase();
             long businesses;
             using (SQLiteConnection con = new SQLiteConnection("Data Source=db_billing.db;Version=3;"))
             {
