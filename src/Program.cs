@@ -14,14 +14,20 @@ namespace DESKTOP_POS
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             start();
-            // The screens hide and show one another, so the program ends once none is visible.
-            Application.Idle += (sender, e) =>
+            // The screens hide and show one another, so the program ends once none of its windows
+            // has been visible for two checks in a row.
+            Timer timer = new Timer { Interval = 500 };
+            bool hidden = false;
+            timer.Tick += (sender, e) =>
             {
-                if (!Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.MdiParent == null))
+                bool none = !Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.MdiParent == null);
+                if (none && hidden)
                 {
                     Application.ExitThread();
                 }
+                hidden = none;
             };
+            timer.Start();
             Application.Run();
         }
 
