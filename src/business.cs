@@ -31,6 +31,7 @@ namespace DESKTOP_POS
         private Label lblhiden;
         private Label label4;
         internal Button btnExit;
+        internal Button btnRefresh;
         internal Label label5;
         internal DateTimePicker dtpBalanceDate;
         internal Label label7;
@@ -129,9 +130,8 @@ namespace DESKTOP_POS
         private void btnSave_Click(object sender, EventArgs e)
         {
 
-            // A save is refused only when name, phone and address are all empty. Any one filled
-            // field lets it through.
-            if (txtCustomerName.Text == "" && txtPhone.Text == "" && txtAddress.Text == "")
+            // A save is refused when any of name, phone and address is empty.
+            if (txtCustomerName.Text == "" || txtPhone.Text == "" || txtAddress.Text == "")
             {
                 MessageBox.Show("Please Fill Mandatory Fields..");
             }
@@ -307,6 +307,7 @@ namespace DESKTOP_POS
             this.lblhiden = new Label();
             this.label4 = new Label();
             this.btnExit = new Button();
+            this.btnRefresh = new Button();
             this.label5 = new Label();
             this.dtpBalanceDate = new DateTimePicker();
             this.label7 = new Label();
@@ -345,14 +346,14 @@ namespace DESKTOP_POS
             this.dgvCustomer.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.dgvCustomer.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvCustomer.Columns.AddRange(new DataGridViewColumn[] {
+            this.EDIT,
             this.Column1,
             this.Column2,
             this.EMAIL,
             this.Column3,
             this.Column4,
             this.Column5,
-            this.STATUS,
-            this.EDIT});
+            this.STATUS});
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
             dataGridViewCellStyle3.Font = new Font("Tahoma", 8.25F);
@@ -587,6 +588,22 @@ namespace DESKTOP_POS
             this.btnExit.UseVisualStyleBackColor = false;
             this.btnExit.Click += new EventHandler(this.btnExit_Click);
             // 
+            // btnRefresh
+            // 
+            this.btnRefresh.BackColor = Color.White;
+            this.btnRefresh.FlatStyle = FlatStyle.Flat;
+            this.btnRefresh.Font = new Font("Tahoma", 8.25F, FontStyle.Bold);
+            this.btnRefresh.ForeColor = SystemColors.HotTrack;
+            this.btnRefresh.ImageAlign = ContentAlignment.MiddleLeft;
+            this.btnRefresh.ImeMode = ImeMode.NoControl;
+            this.btnRefresh.Location = new Point(643, 162);
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new Size(83, 29);
+            this.btnRefresh.TabIndex = 498;
+            this.btnRefresh.Text = "REFRESH";
+            this.btnRefresh.UseVisualStyleBackColor = false;
+            this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
+            // 
             // label5
             // 
             this.label5.AutoSize = true;
@@ -657,6 +674,7 @@ namespace DESKTOP_POS
             this.groupBox1.Controls.Add(this.btnSave);
             this.groupBox1.Controls.Add(this.cmbStatus);
             this.groupBox1.Controls.Add(this.btnExit);
+            this.groupBox1.Controls.Add(this.btnRefresh);
             this.groupBox1.Controls.Add(this.Label2);
             this.groupBox1.Controls.Add(this.txtAddress);
             this.groupBox1.Controls.Add(this.Label3);

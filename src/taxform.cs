@@ -18,6 +18,7 @@ public class taxform : Form
 	internal TextBox txttax;
 	internal Button btnSave;
 	internal Button btnExit;
+	internal Button btnRefresh;
 	internal Label label4;
 	private DataGridView dgvtax;
 	private GroupBox groupBox1;
@@ -167,6 +168,7 @@ public class taxform : Form
 	private void btnRefresh_Click(object sender, EventArgs e)
 	{
 		txttax.Text = "";
+		btnSave.Text = "SAVE";
 	}
 	private void btnExit_Click(object sender, EventArgs e)
 	{
@@ -212,6 +214,7 @@ public class taxform : Form
 		txttax = new TextBox();
 		btnSave = new Button();
 		btnExit = new Button();
+		btnRefresh = new Button();
 		label4 = new Label();
 		dgvtax = new DataGridView();
 		taxid = new DataGridViewTextBoxColumn();
@@ -261,6 +264,18 @@ public class taxform : Form
 		btnExit.Text = "CLOSE";
 		btnExit.UseVisualStyleBackColor = false;
 		btnExit.Click += new EventHandler(btnExit_Click);
+		btnRefresh.BackColor = Color.White;
+		btnRefresh.FlatStyle = FlatStyle.Flat;
+		btnRefresh.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+		btnRefresh.ForeColor = SystemColors.HotTrack;
+		btnRefresh.ImageAlign = ContentAlignment.MiddleLeft;
+		btnRefresh.Location = new Point(296, 101);
+		btnRefresh.Name = "btnRefresh";
+		btnRefresh.Size = new Size(98, 29);
+		btnRefresh.TabIndex = 485;
+		btnRefresh.Text = "REFRESH";
+		btnRefresh.UseVisualStyleBackColor = false;
+		btnRefresh.Click += new EventHandler(btnRefresh_Click);
 		label4.AutoSize = true;
 		label4.Font = new Font("Tahoma", 9.75f);
 		label4.Location = new Point(362, 217);
@@ -272,7 +287,7 @@ public class taxform : Form
 		dgvtax.AllowUserToDeleteRows = false;
 		dgvtax.BackgroundColor = SystemColors.GradientInactiveCaption;
 		dgvtax.BorderStyle = BorderStyle.None;
-		dgvtax.Columns.AddRange(new DataGridViewColumn[] { taxid, tax, updte, Edit });
+		dgvtax.Columns.AddRange(new DataGridViewColumn[] { Edit, taxid, tax, updte });
 		dgvtax.GridColor = SystemColors.GradientInactiveCaption;
 		dgvtax.Location = new Point(270, 252);
 		dgvtax.Name = "dgvtax";
@@ -303,6 +318,7 @@ public class taxform : Form
 		groupBox1.Controls.Add(lbltax);
 		groupBox1.Controls.Add(btnSave);
 		groupBox1.Controls.Add(btnExit);
+		groupBox1.Controls.Add(btnRefresh);
 		groupBox1.Location = new Point(226, 31);
 		groupBox1.Name = "groupBox1";
 		groupBox1.Size = new Size(674, 158);
