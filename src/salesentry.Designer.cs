@@ -181,10 +181,10 @@ namespace DESKTOP_POS
             this.dgvsalesdetails.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.slno,
             this.item_name,
-            this.quantity,
             this.price,
-            this.tax,
+            this.quantity,
             this.total_price,
+            this.tax,
             this.sub_total});
             this.dgvsalesdetails.Location = new System.Drawing.Point(15, 168);
             this.dgvsalesdetails.Name = "dgvsalesdetails";

@@ -66,17 +66,15 @@ namespace DESKTOP_POS
             // txtinvno.
             if (txtcustcode.Text != "")
             {
-                // Convert.ToInt16 throws OverflowException once the invoice or customer number
-                // passes 32767.
-                salessid = Convert.ToInt16(txtinvno.Text.ToString());
-                customercodee = Convert.ToInt16(txtcustcode.Text.ToString());
+                salessid = Convert.ToInt32(txtinvno.Text.ToString());
+                customercodee = Convert.ToInt32(txtcustcode.Text.ToString());
                 invoicedate = txtdate.Text;
                 Auto();
                 Autoitemname();
             }
             else if (txtinvno.Text != "")
             {
-                salessid = Convert.ToInt16(txtinvno.Text.ToString());
+                salessid = Convert.ToInt32(txtinvno.Text.ToString());
                 customercodee = 0;
                 customernamee = "";
                 invoicedate = txtdate.Text;
@@ -374,7 +372,7 @@ namespace DESKTOP_POS
                     {
                         int quantityd = Convert.ToInt32(table.Rows[i]["quantity"].ToString());
                         int itemid = Convert.ToInt32(table.Rows[i]["item_id"].ToString());
-                        int newvalue = Convert.ToInt32(chkstockavailability(itemid, quantityd));
+                        int newvalue = Convert.ToInt32(chkstockavailability(itemid, quantityd + 1));
                         if (newvalue != 0)
                         {
                             quantityd = quantityd + 1;
@@ -680,13 +678,13 @@ namespace DESKTOP_POS
                 // sale and on its bill rows.
                 taxinv = bilprefix + invid;
 
-                // This box has only an OK button, so the save goes on whatever the user does.
-                MessageBox.Show("Are you Sure you Want to submit the Bill");
+                if (MessageBox.Show("Are you Sure you Want to submit the Bill", "", MessageBoxButtons.YesNo) != DialogResult.Yes)
+                    return;
 
                 string logdate = DateTime.Now.ToString("dd-MM-yyyy");
                 con.Open();
                 string source = "POS";
-                string logtime = DateTime.Now.ToString("hh:mm:ss");
+                string logtime = DateTime.Now.ToString("HH:mm:ss");
                 int CustomerCode = 0;
                 if (txtcustname.Text == "")
                     CustomerCode = 0;
@@ -751,6 +749,7 @@ namespace DESKTOP_POS
                 // itself.
                 con.Close();
 
+                salessid = Convert.ToInt32(txtinvno.Text.ToString());
                 billingdemo print = new billingdemo();
                 print.Show();
                 txtcustcode.Text = "";
@@ -902,8 +901,6 @@ namespace DESKTOP_POS
         /// </summary>
         private void dgvsalesdetails_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            con.Open();
-
             int originalquantity = 0;
             int quantity = 0;
             int slno = e.RowIndex;
@@ -923,6 +920,7 @@ namespace DESKTOP_POS
             int indexrowv = this.dgvsalesdetails.CurrentCell.RowIndex;
             if (indexcoloumn == 3)
             {
+                con.Open();
                 int itemid = Convert.ToInt32(dgvsalesdetails.CurrentRow.Cells[7].Value.ToString());
                 int sales_id = Convert.ToInt32(txtinvno.Text.ToString());
                
