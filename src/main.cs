@@ -60,7 +60,7 @@ namespace DESKTOP_POS
         private void SUPPLIERToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The screen opens as an MDI child, so this window and its menu stay in view. The
-            // handlers below follow the same pattern.
+            // handlers below that a menu entry calls follow the same pattern.
             supplier main = new supplier();
             main.MdiParent = this;
             main.Show();
@@ -85,8 +85,8 @@ namespace DESKTOP_POS
 
         private void STOCKToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            this.Hide();
             stock main = new stock();
-            main.MdiParent = this;
             main.Show();
         }
 
