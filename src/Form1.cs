@@ -6,9 +6,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SQLite;
+using System.Linq;
+using System.Security.Cryptography;
 
 /// <summary>
-/// The login. A tbl_login row with the typed username and password opens main.
+/// The login. A tbl_login row with the typed username and password opens main. A password that
+/// change password saved is stored as a salted PBKDF2 hash; any other stored value, as the
+/// first-run row's empty one, is compared as it stands.
 /// </summary>
 public class Form1 : Form
 {
@@ -32,23 +36,48 @@ public class Form1 : Form
 	private void btnLogin_Click(object sender, EventArgs e)
 	{
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("select * from tbl_login where username=@username and password=@password", con);
+		SQLiteCommand sQLiteCommand = new SQLiteCommand("select * from tbl_login where username=@username", con);
 		sQLiteCommand.Parameters.AddWithValue("@username", txtusername.Text);
-		sQLiteCommand.Parameters.AddWithValue("@password", txtpassword.Text);
 		DataTable dataTable = new DataTable();
 		new SQLiteDataAdapter(sQLiteCommand).Fill(dataTable);
 		con.Close();
-		if (dataTable.Rows.Count == 0)
+		DataRow row = dataTable.Rows.Cast<DataRow>().FirstOrDefault(r => checkpassword(txtpassword.Text, r["password"].ToString()));
+		if (row == null)
 		{
 			MessageBox.Show("Invalid Username or Password");
 			return;
 		}
-		empid = Convert.ToInt32(dataTable.Rows[0]["empid"].ToString());
+		empid = Convert.ToInt32(row["empid"].ToString());
 		usernamee = txtusername.Text;
 		txtusername.Text = "";
 		txtpassword.Text = "";
 		Hide();
 		new main().Show();
+	}
+	internal static string hashpassword(string password)
+	{
+		byte[] salt = new byte[16];
+		using (RandomNumberGenerator random = RandomNumberGenerator.Create())
+		{
+			random.GetBytes(salt);
+		}
+		return "pbkdf2:" + Convert.ToBase64String(salt) + ":" + derive(password, salt);
+	}
+	internal static bool checkpassword(string password, string stored)
+	{
+		string[] parts = stored.Split(':');
+		if (parts.Length != 3 || parts[0] != "pbkdf2")
+		{
+			return password == stored;
+		}
+		return derive(password, Convert.FromBase64String(parts[1])) == parts[2];
+	}
+	private static string derive(string password, byte[] salt)
+	{
+		using (Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, salt, 100000, HashAlgorithmName.SHA256))
+		{
+			return Convert.ToBase64String(pbkdf2.GetBytes(32));
+		}
 	}
 	protected override void Dispose(bool disposing)
 	{

@@ -64,6 +64,7 @@ namespace DESKTOP_POS
                     this.btnSave.Text = "UPDATE";
                 }
             }
+            rdr.Close();
             this.con.Close();
         }
 
@@ -108,6 +109,7 @@ namespace DESKTOP_POS
                         num = 1;
                     }
                 }
+                reader.Close();
                 string str2 = "insert into tbl_login values(" + num.ToString() + ",'','', 0 ,'')";
                 SQLiteCommand command3 = new SQLiteCommand(str2, this.con);
                 command3.ExecuteNonQuery();

@@ -11,6 +11,9 @@ namespace DESKTOP_POS
         private SQLiteConnection con;
         private SQLiteCommand sqlite_cmd;
         private SQLiteDataReader sqlite_datareader;
+        // The stored password as loaded. It is saved again as it is when the box is left unchanged,
+        // and a new one is saved as a hash.
+        private string password;
         internal Label label7;
         internal TextBox txtuname;
         internal Label label8;
@@ -35,7 +38,7 @@ namespace DESKTOP_POS
                 string cmdText = "UPDATE tbl_login SET username = @username, password = @password where empid=" + empid.ToString();
                 SQLiteCommand command = new SQLiteCommand(cmdText, this.con);
                 command.Parameters.AddWithValue("@username", this.txtuname.Text);
-                command.Parameters.AddWithValue("@password", this.txtpassword.Text);
+                command.Parameters.AddWithValue("@password", this.txtpassword.Text == this.password ? this.password : Form1.hashpassword(this.txtpassword.Text));
                 command.ExecuteNonQuery();
                 MessageBox.Show("Login Details successfully Updated!");
                 this.txtuname.Text = "";
@@ -58,10 +61,11 @@ namespace DESKTOP_POS
                 while (rdr.Read())
                 {
                     this.txtuname.Text = rdr["username"].ToString();
-                    this.txtpassword.Text = rdr["password"].ToString();
+                    this.txtpassword.Text = this.password = rdr["password"].ToString();
                     this.btnSave.Text = "UPDATE";
                 }
             }
+            rdr.Close();
             this.con.Close();
         }
 
@@ -120,6 +124,7 @@ namespace DESKTOP_POS
             this.txtpassword.Name = "txtpassword";
             this.txtpassword.Size = new Size(310, 23);
             this.txtpassword.TabIndex = 518;
+            this.txtpassword.UseSystemPasswordChar = true;
             // 
             // btnSave
             // 

@@ -164,6 +164,7 @@ namespace DESKTOP_POS
                     }
 
                 }
+                sqlite_datareader1.Close();
                 con.Close();
 
             
@@ -199,6 +200,7 @@ namespace DESKTOP_POS
                     }
 
                 }
+                sqlite_datareader1.Close();
                 con.Close();
 
            
@@ -207,15 +209,16 @@ namespace DESKTOP_POS
 
         /// <summary>
         /// Order matters here. add_quantity and add_billingdetails both read txtitem, so it is
-        /// cleared only after them. The grid is reloaded last so the total reflects the change.
+        /// cleared only after them. A bill row is added only when the stock check let the line in.
+        /// The grid is reloaded last so the total reflects the change.
         /// </summary>
         private void btnAdditem_Click(object sender, EventArgs e)
         {
             if (txtinvno.Text != "")
             {
                 checkduplicatesales();          //method to check for duplicate sales entry and insert into tbl sales
-                add_quantity();                 //method to update the quantity after an item is saved and increase the quantity based on item selected
-                add_billingdetails();
+                if (add_quantity())             //method to update the quantity after an item is saved and increase the quantity based on item selected
+                    add_billingdetails();
                 txtitem.Text = "";
                 loadsalesdetails();
             }
@@ -225,10 +228,11 @@ namespace DESKTOP_POS
 
         
         //method to add items in the tbl_saletermp_details
-        private void add_items()
+        private bool add_items()
         {
                 // Adds a new draft line with quantity 1 for the item named in txtitem, but only
-                // when stock covers one unit.
+                // when stock covers one unit. Returns whether it added one.
+                bool added = false;
                 int newslid = 0;
                 int itemid = 0;
                 double quantity = 0;
@@ -270,6 +274,7 @@ namespace DESKTOP_POS
                             }
 
                         }
+                        sqlite_datareader1.Close();
 
 
                         da = new SQLiteDataAdapter("select * from tbl_item  where item_name=@itemname ", con);
@@ -284,7 +289,7 @@ namespace DESKTOP_POS
                         {
                             string source = "POS";
                             int CustomerCode = 0;
-                            if(txtcustname.Text != "")
+                            if(txtcustname.Text != "" && txtcustcode.Text != "")
                             CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
                             for (int i = 0; i < table.Rows.Count; i++)
                             {
@@ -318,7 +323,7 @@ namespace DESKTOP_POS
                                     SQLiteCommand sqlite_cmd2;
                                     sqlite_cmd2 = new SQLiteCommand(inserttempdetails, con);
                                     sqlite_cmd2.ExecuteNonQuery();
-
+                                    added = true;
                                 }
                             }
                             
@@ -334,18 +339,19 @@ namespace DESKTOP_POS
 
                 }
 
-                
+                return added;
           
         }
         
         //method to update the quantity in tbl_salestemp_details 
-        private void add_quantity()
+        private bool add_quantity()
         {
             // If the item is already on this bill, this raises its quantity by one after a stock
-            // check. Otherwise it hands over to add_items.
+            // check. Otherwise it hands over to add_items. Returns whether a line was added or raised.
+            bool added = false;
             if (txtitem.Text == "")
             {
-                return;
+                return added;
             }
             else
             {
@@ -390,6 +396,7 @@ namespace DESKTOP_POS
                             sqlite_cup1 = new SQLiteCommand(update, con);
                             sqlite_cup1.Parameters.AddWithValue("@salesid", txtinvno.Text);
                             sqlite_cup1.ExecuteNonQuery();
+                            added = true;
                         }
                     }
                     con.Close();
@@ -399,7 +406,7 @@ namespace DESKTOP_POS
 
 
                    
-                        add_items();
+                        added = add_items();
                     
 
 
@@ -408,14 +415,15 @@ namespace DESKTOP_POS
                 }
 
             }
+            return added;
         }
 
 
         //method to add items in the tbl_billdetails
         private void add_billingdetails()
         {
-            // Appends one tbl_billdetails row with quantity 1 on every Add click, whether the item
-            // was new or already on the bill. FinalSave fills in its payment fields later,
+            // Appends one tbl_billdetails row with quantity 1 on every Add click that added the
+            // item or raised its quantity. FinalSave fills in its payment fields later,
             // matching on SALES_ID.
             int newslid = 0;
             int itemid = 0;
@@ -450,6 +458,7 @@ namespace DESKTOP_POS
                 }
 
             }
+            sqlite_datareader1.Close();
 
 
             da = new SQLiteDataAdapter("select * from tbl_item  where item_name=@itemname ", con);
@@ -465,9 +474,9 @@ namespace DESKTOP_POS
                 string source = "POS";
                 int CustomerCode = 0;
                 string customername = "";
-                // A customer code is stored only when a name is typed. If the name matched no
-                // customer and txtcustcode is empty, Convert.ToInt32 throws FormatException.
-                if (txtcustname.Text != "")
+                // A customer code is stored only when a typed name matched a customer. A name that
+                // matched none leaves txtcustcode empty and sells as a walk-in.
+                if (txtcustname.Text != "" && txtcustcode.Text != "")
                 {
                     CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
                     customername = txtcustname.Text;
@@ -686,7 +695,7 @@ namespace DESKTOP_POS
                 string source = "POS";
                 string logtime = DateTime.Now.ToString("HH:mm:ss");
                 int CustomerCode = 0;
-                if (txtcustname.Text == "")
+                if (txtcustname.Text == "" || txtcustcode.Text == "")
                     CustomerCode = 0;
                 else
                     CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
@@ -842,17 +851,13 @@ namespace DESKTOP_POS
         private void txtpayment_TextChanged(object sender, EventArgs e)
         {
 
-            if (txtpayment.Text != "")
+            decimal grndtot, payamt;
+            if (decimal.TryParse(txttotalamt.Text, out grndtot) && decimal.TryParse(txtpayment.Text, out payamt))
             {
 
                 // Balance is paid minus total and goes negative when too little is paid. With a
-                // total of 115, paying 200 gives 85 and paying 100 gives -15. Convert.ToDecimal
-                // throws FormatException if either box holds text that is not a number, and an
-                // empty total counts as such.
-                decimal grndtot = Convert.ToDecimal(txttotalamt.Text.ToString());
-
-                decimal payamt = Convert.ToDecimal(txtpayment.Text.ToString());
-
+                // total of 115, paying 200 gives 85 and paying 100 gives -15. While either box
+                // holds no number, as an empty total before any item, the balance is left as it is.
 
                 decimal balamt = payamt - grndtot;
                 txtbalance.Text = balamt.ToString();
@@ -896,8 +901,9 @@ namespace DESKTOP_POS
         }
 
         /// <summary>
-        /// Recalculates a draft line after its quantity cell is edited. Only a raised quantity that
-        /// passes the stock check is written back. An unchanged value just closes the connection.
+        /// Recalculates a draft line after its quantity cell is edited. A lowered quantity, or a
+        /// raised one that passes the stock check, is written back. An unchanged value just closes
+        /// the connection.
         /// </summary>
         private void dgvsalesdetails_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
@@ -940,7 +946,7 @@ namespace DESKTOP_POS
                     }
                 }
 
-                int newvaluehold = 0;
+                int newvaluehold = originalquantity > quantity ? 1 : 0;
                 // Both branches must close the connection before fillbill below opens it.
                 if (originalquantity == quantity)
                 {
@@ -1099,14 +1105,15 @@ namespace DESKTOP_POS
         }
 
         /// <summary>
-        /// Rejects any character that is not a digit, so decimal points and minus signs are
-        /// refused. An empty value has no characters and passes.
+        /// Rejects any character in the quantity column that is not a digit, so decimal points and
+        /// minus signs are refused. An empty value has no characters and passes. The other columns
+        /// hold names and prices and are not checked.
         /// </summary>
         private void dgvsalesdetails_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridViewTextBoxCell tb = dgvsalesdetails[e.ColumnIndex, e.RowIndex] as DataGridViewTextBoxCell;
 
-            if (tb != null)
+            if (tb != null && e.ColumnIndex == 3)
             {
                 char[] c = e.FormattedValue.ToString().ToCharArray();
 

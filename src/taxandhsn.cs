@@ -9,7 +9,7 @@ using System.Data.SQLite;
 
 /// <summary>
 /// HSN code list with each code's tax rate. ADD HSN opens addhsn; ADD TAX opens taxform with
-/// btnaddtaxth set, so taxform's CLOSE brings this screen back.
+/// btnaddtaxth set, so taxform's SAVE and CLOSE bring this screen back.
 /// </summary>
 public class taxandhsn : Form
 {

@@ -94,6 +94,7 @@ public class taxform : Form
 					num = 1;
 				}
 			}
+			sQLiteDataReader.Close();
 			// The timestamp is stored as text, day first, in 12-hour form with AM/PM.
 			string value = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss tt");
 			// The positional insert depends on tbl_tax column order: id, tax, then updte.
@@ -122,14 +123,14 @@ public class taxform : Form
 			}
 			else if (taxandhsn.btnaddtaxth == "YES")
 			{
-				taxandhsn.btnaddtaxth = "NO";
+				DESKTOP_POS.taxandhsn.btnaddtaxth = "NO";
 				MdiParent.Close();
 				Close();
 				main frmmdiparent2 = new main();
 				frmmdiparent2.Show();
-				taxform taxform = new taxform();
-				taxform.MdiParent = frmmdiparent2;
-				taxform.Show();
+				taxandhsn taxandhsn = new taxandhsn();
+				taxandhsn.MdiParent = frmmdiparent2;
+				taxandhsn.Show();
 			}
 			return;
 		}

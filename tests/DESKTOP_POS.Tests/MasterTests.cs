@@ -153,10 +153,8 @@ namespace DESKTOP_POS.Tests
             tax = Ui.Open<taxform>();
             tax.txttax.Text = "18";
             tax.btnSave.PerformClick();
-            main main = Ui.Open<main>();
-            taxform list = (taxform)main.MdiChildren.Single();
-            Assert.True(Ui.Find<DataGridView>(list, "dgvtax").Visible);
-            Assert.Equal(new[] { "18" }, Ui.Column(Ui.Find<DataGridView>(list, "dgvtax"), "tax"));
+            Assert.IsType<taxandhsn>(Ui.Open<main>().MdiChildren.Single());
+            Assert.Equal("18", Ui.Query("select tax from tbl_tax").Rows[0][0]);
             Assert.Equal("NO", taxandhsn.btnaddtaxth);
         }
 

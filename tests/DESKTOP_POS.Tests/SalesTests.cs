@@ -85,12 +85,15 @@ namespace DESKTOP_POS.Tests
         }
 
         [Fact]
-        public void ItemWithTooLittleStockIsRefused()
+        public void ItemWithTooLittleStockIsRefusedAndGetsNoBillRow()
         {
             salesentry pos = Open();
+            Ui.Exec("insert into tbl_item values(3,@p0,1,2,0)", "Milk");
             Assert.Empty(Add(pos, "Cake"));
             Assert.Equal(new[] { "1 no of stock is available" }, Add(pos, "Cake"));
+            Assert.Equal(new[] { "stock is Un available.." }, Add(pos, "Milk"));
             Assert.Equal(new[] { "1" }, Ui.Column(Grid(pos), "quantity"));
+            Assert.Equal("Cake", Cell("select group_concat(item_name) from tbl_billdetails"));
         }
 
         [Fact]
@@ -104,6 +107,23 @@ namespace DESKTOP_POS.Tests
             Assert.Equal(new[] { "75", "12.5" }, Ui.Column(grid, "total_price"));
             Assert.Equal("87.5", pos.txttotalamt.Text);
             Assert.Equal("3", Cell("select quantity from tbl_saletemp_details where item_id=1"));
+            Assert.Empty(Ui.Messages(() => Type(grid, "quantity", "2")));
+            Assert.Equal(new[] { "50", "12.5" }, Ui.Column(grid, "total_price"));
+            Assert.Equal("62.5", pos.txttotalamt.Text);
+            Assert.Equal("2", Cell("select quantity from tbl_saletemp_details where item_id=1"));
+        }
+
+        [Fact]
+        public void QuantityCellTakesDigitsOnly()
+        {
+            salesentry pos = Open();
+            Add(pos, "Tea");
+            DataGridView grid = Grid(pos);
+            grid.CurrentCell = grid["quantity", 0];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = "-1";
+            Assert.Equal(new[] { "You have to enter digits only" }, Ui.Messages(() => grid.EndEdit()));
+            Assert.Equal("1", Cell("select quantity from tbl_saletemp_details"));
         }
 
         [Fact]
@@ -120,9 +140,15 @@ namespace DESKTOP_POS.Tests
         public void PaymentGivesTheBalanceAndCardTakesTheTotal()
         {
             salesentry pos = Open();
+            pos.txtpayment.Text = "5";
+            Assert.Equal("", pos.txtbalance.Text);
+            pos.txtpayment.Text = "";
             Add(pos, "Tea");
             pos.txtpayment.Text = "30";
             Assert.Equal("5", pos.txtbalance.Text);
+            pos.txtpayment.Text = "30x";
+            Assert.Equal("5", pos.txtbalance.Text);
+            pos.txtpayment.Text = "30";
             Ui.Find<ComboBox>(pos, "cbpaymode").SelectedItem = "CARD";
             Assert.Equal("25", pos.txtpayment.Text);
             Assert.Equal("0", pos.txtbalance.Text);
@@ -153,6 +179,18 @@ namespace DESKTOP_POS.Tests
                 new[] { bill.lblbusiness.Text, bill.lblinvoice.Text, bill.lblcustomer.Text, bill.lbltotal.Text, bill.lblpaid.Text, bill.lblbalance.Text });
             Assert.Equal(new[] { "Tea" }, Ui.Column(Ui.Find<DataGridView>(bill, "dgvbill"), "item_name"));
             Assert.Equal("2", pos.txtinvno.Text);
+        }
+
+        [Fact]
+        public void NameOfNoCustomerSellsAsAWalkIn()
+        {
+            salesentry pos = Open();
+            pos.txtcustname.Text = "Nobody";
+            Assert.Empty(Add(pos, "Tea"));
+            pos.txtpayment.Text = "25";
+            Save(pos, "Yes");
+            Assert.Equal("0", Cell("select customer_id from tbl_sale"));
+            Assert.Equal("0", Cell("select customer_id from tbl_billdetails"));
         }
 
         [Fact]

@@ -86,15 +86,22 @@ namespace DESKTOP_POS.Tests
             Menu(main, "CHANGE PASSWORD").PerformClick();
             cngepassword screen = Ui.Open<cngepassword>();
             Assert.Same(main, screen.MdiParent);
+            Assert.True(screen.txtpassword.UseSystemPasswordChar);
             screen.txtuname.Text = "owner";
             screen.txtpassword.Text = "new";
             Ui.Messages(() => screen.btnSave.PerformClick());
             Assert.Equal("owner", screen.txtuname.Text);
             Assert.Equal("clerk", Ui.Query("select username from tbl_login where empid=5").Rows[0][0]);
+            string stored = (string)Ui.Query("select password from tbl_login where empid=0").Rows[0][0];
+            Assert.DoesNotContain("new", stored);
+            screen.txtuname.Text = "boss";
+            Ui.Messages(() => screen.btnSave.PerformClick());
+            Assert.Equal(stored, Ui.Query("select password from tbl_login where empid=0").Rows[0][0]);
             int windows = Application.OpenForms.OfType<main>().Count();
-            LogIn("owner", "new");
+            Assert.Equal(new[] { "Invalid Username or Password" }, Ui.Messages(() => LogIn("boss", "wrong")));
+            LogIn("boss", "new");
             Assert.Equal(windows + 1, Application.OpenForms.OfType<main>().Count());
-            Assert.Equal("owner", Form1.usernamee);
+            Assert.Equal("boss", Form1.usernamee);
         }
 
         [Fact]
