@@ -88,7 +88,7 @@ namespace DESKTOP_POS
         private void txtcustname_TextChanged(object sender, EventArgs e)
         {
             // Runs on every keystroke and matches only the full name exactly. Until then,
-            // txtcustcode keeps its previous value. With duplicate names, the last row's id wins.
+            // txtcustcode is empty. With duplicate names, the last row's id wins.
             da = new SQLiteDataAdapter("select * from tbl_customer  where customer_name=@customername ", con);
             da.SelectCommand.Parameters.AddWithValue("@customername", txtcustname.Text);
 
@@ -103,6 +103,8 @@ namespace DESKTOP_POS
                     
                 }
             }
+            else
+                txtcustcode.Text = "";
         }
 
         public void Auto()  

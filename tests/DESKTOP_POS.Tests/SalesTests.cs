@@ -185,7 +185,8 @@ namespace DESKTOP_POS.Tests
         public void NameOfNoCustomerSellsAsAWalkIn()
         {
             salesentry pos = Open();
-            pos.txtcustname.Text = "Nobody";
+            pos.txtcustname.Text = "Ravi";
+            pos.txtcustname.Text = "Ravix";
             Assert.Empty(Add(pos, "Tea"));
             pos.txtpayment.Text = "25";
             Save(pos, "Yes");
