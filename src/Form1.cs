@@ -10,9 +10,9 @@ using System.Linq;
 using System.Security.Cryptography;
 
 /// <summary>
-/// The login. A tbl_login row with the typed username and password opens main. A password that
-/// change password saved is stored as a salted PBKDF2 hash; any other stored value, as the
-/// first-run row's empty one, is compared as it stands.
+/// The login. A tbl_login row with the typed username and password opens main. A password saved
+/// by CHANGE PASSWORD is stored as a salted PBKDF2 hash; any other stored value, as the first-run
+/// row's empty one, is compared as it stands.
 /// </summary>
 public class Form1 : Form
 {

@@ -142,13 +142,11 @@ namespace DESKTOP_POS.Tests
             salesentry pos = Open();
             pos.txtpayment.Text = "5";
             Assert.Equal("", pos.txtbalance.Text);
-            pos.txtpayment.Text = "";
             Add(pos, "Tea");
             pos.txtpayment.Text = "30";
             Assert.Equal("5", pos.txtbalance.Text);
             pos.txtpayment.Text = "30x";
             Assert.Equal("5", pos.txtbalance.Text);
-            pos.txtpayment.Text = "30";
             Ui.Find<ComboBox>(pos, "cbpaymode").SelectedItem = "CARD";
             Assert.Equal("25", pos.txtpayment.Text);
             Assert.Equal("0", pos.txtbalance.Text);

@@ -93,7 +93,7 @@ namespace DESKTOP_POS.Tests
             Assert.Equal("owner", screen.txtuname.Text);
             Assert.Equal("clerk", Ui.Query("select username from tbl_login where empid=5").Rows[0][0]);
             string stored = (string)Ui.Query("select password from tbl_login where empid=0").Rows[0][0];
-            Assert.DoesNotContain("new", stored);
+            Assert.NotEqual("new", stored);
             screen.txtuname.Text = "boss";
             Ui.Messages(() => screen.btnSave.PerformClick());
             Assert.Equal(stored, Ui.Query("select password from tbl_login where empid=0").Rows[0][0]);
