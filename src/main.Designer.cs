@@ -10,7 +10,7 @@ namespace DESKTOP_POS
         private System.ComponentModel.IContainer components = null;
 
         internal MenuStrip MenuStrip;
-        internal ToolStripMenuItem EditMenu;
+        internal ToolStripMenuItem PrimarySetupMenu;
         internal ToolStripSeparator ToolStripMenuItem3;
         internal ToolStripMenuItem CUSTOMERToolStripMenuItem;
         internal ToolStripMenuItem SUPPLIERToolStripMenuItem;
@@ -18,20 +18,20 @@ namespace DESKTOP_POS
         internal ToolStripMenuItem EMPLOYEEToolStripMenuItem;
         internal ToolStripMenuItem BUSINESSINFORMATIONToolStripMenuItem;
         internal ToolStripMenuItem CHANGEPASSWORDToolStripMenuItem;
-        internal ToolStripMenuItem ViewMenu;
+        internal ToolStripMenuItem InventoryMenu;
         internal ToolStripMenuItem PRODUCTINFORMATIONToolStripMenuItem;
         private ToolStripMenuItem uNITOFMEASUREMENTToolStripMenuItem;
-        internal ToolStripMenuItem LISTOFITEMToolStripMenuItem;
+        internal ToolStripMenuItem ADDITEMToolStripMenuItem;
         internal ToolStripSeparator ToolStripMenuItem5;
         internal ToolStripSeparator ToolStripMenuItem6;
         private ToolStripMenuItem mANAGETAXGROUPToolStripMenuItem;
         private ToolStripMenuItem mANAGEHSNCODEToolStripMenuItem;
         private ToolStripMenuItem mANAGECATEGORYToolStripMenuItem;
-        private ToolStripMenuItem pOSToolStripMenuItem;
+        private ToolStripMenuItem StockMenu;
+        private ToolStripMenuItem stockToolStripMenuItem;
+        private ToolStripMenuItem PosMenu;
         private ToolStripMenuItem salesEntryToolStripMenuItem;
-        private ToolStripMenuItem pOSToolStripMenuItem1;
-        private ToolStripMenuItem salesEntryToolStripMenuItem1;
-        private ToolStripMenuItem outOfStockToolStripMenuItem1;
+        private ToolStripMenuItem outOfStockToolStripMenuItem;
         private ToolStripMenuItem viewSalesToolStripMenuItem;
         private ToolStripMenuItem vIEWSALEDETAILSToolStripMenuItem;
         private ToolStripMenuItem addbillToolStripMenuItem;
@@ -53,7 +53,7 @@ namespace DESKTOP_POS
         private void InitializeComponent()
         {
             this.MenuStrip = new System.Windows.Forms.MenuStrip();
-            this.EditMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.PrimarySetupMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.CUSTOMERToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SUPPLIERToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -61,20 +61,20 @@ namespace DESKTOP_POS
             this.EMPLOYEEToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BUSINESSINFORMATIONToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.CHANGEPASSWORDToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ViewMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.InventoryMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.PRODUCTINFORMATIONToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.LISTOFITEMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.ADDITEMToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolStripMenuItem5 = new System.Windows.Forms.ToolStripSeparator();
             this.ToolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
             this.uNITOFMEASUREMENTToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mANAGETAXGROUPToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mANAGEHSNCODEToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mANAGECATEGORYToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.pOSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.StockMenu = new System.Windows.Forms.ToolStripMenuItem();
+            this.stockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.outOfStockToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.PosMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.salesEntryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.outOfStockToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.pOSToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.salesEntryToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.viewSalesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.vIEWSALEDETAILSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.addbillToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -85,19 +85,19 @@ namespace DESKTOP_POS
             // 
             this.MenuStrip.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.MenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.EditMenu,
-            this.ViewMenu,
-            this.pOSToolStripMenuItem,
-            this.pOSToolStripMenuItem1});
+            this.PrimarySetupMenu,
+            this.InventoryMenu,
+            this.StockMenu,
+            this.PosMenu});
             this.MenuStrip.Location = new System.Drawing.Point(0, 0);
             this.MenuStrip.Name = "MenuStrip";
             this.MenuStrip.Size = new System.Drawing.Size(800, 24);
             this.MenuStrip.TabIndex = 6;
             this.MenuStrip.Text = "MenuStrip";
             // 
-            // EditMenu
+            // PrimarySetupMenu
             // 
-            this.EditMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.PrimarySetupMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ToolStripMenuItem3,
             this.CUSTOMERToolStripMenuItem,
             this.SUPPLIERToolStripMenuItem,
@@ -105,9 +105,9 @@ namespace DESKTOP_POS
             this.EMPLOYEEToolStripMenuItem,
             this.BUSINESSINFORMATIONToolStripMenuItem,
             this.CHANGEPASSWORDToolStripMenuItem});
-            this.EditMenu.Name = "EditMenu";
-            this.EditMenu.Size = new System.Drawing.Size(110, 20);
-            this.EditMenu.Text = "&PRIMARY SETUP";
+            this.PrimarySetupMenu.Name = "PrimarySetupMenu";
+            this.PrimarySetupMenu.Size = new System.Drawing.Size(110, 20);
+            this.PrimarySetupMenu.Text = "&PRIMARY SETUP";
             // 
             // ToolStripMenuItem3
             // 
@@ -154,20 +154,20 @@ namespace DESKTOP_POS
             this.CHANGEPASSWORDToolStripMenuItem.Text = "CHANGE PASSWORD";
             this.CHANGEPASSWORDToolStripMenuItem.Click += new System.EventHandler(this.CHANGEPASSWORDToolStripMenuItem_Click);
             // 
-            // ViewMenu
+            // InventoryMenu
             // 
-            this.ViewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.InventoryMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.PRODUCTINFORMATIONToolStripMenuItem,
-            this.LISTOFITEMToolStripMenuItem,
+            this.ADDITEMToolStripMenuItem,
             this.ToolStripMenuItem5,
             this.ToolStripMenuItem6,
             this.uNITOFMEASUREMENTToolStripMenuItem,
             this.mANAGETAXGROUPToolStripMenuItem,
             this.mANAGEHSNCODEToolStripMenuItem,
             this.mANAGECATEGORYToolStripMenuItem});
-            this.ViewMenu.Name = "ViewMenu";
-            this.ViewMenu.Size = new System.Drawing.Size(86, 20);
-            this.ViewMenu.Text = "&INVENTORY";
+            this.InventoryMenu.Name = "InventoryMenu";
+            this.InventoryMenu.Size = new System.Drawing.Size(86, 20);
+            this.InventoryMenu.Text = "&INVENTORY";
             // 
             // PRODUCTINFORMATIONToolStripMenuItem
             // 
@@ -176,12 +176,12 @@ namespace DESKTOP_POS
             this.PRODUCTINFORMATIONToolStripMenuItem.Text = "ITEM INFORMATION ";
             this.PRODUCTINFORMATIONToolStripMenuItem.Click += new System.EventHandler(this.PRODUCTINFORMATIONToolStripMenuItem_Click);
             // 
-            // LISTOFITEMToolStripMenuItem
+            // ADDITEMToolStripMenuItem
             // 
-            this.LISTOFITEMToolStripMenuItem.Name = "LISTOFITEMToolStripMenuItem";
-            this.LISTOFITEMToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
-            this.LISTOFITEMToolStripMenuItem.Text = "ADD ITEM";
-            this.LISTOFITEMToolStripMenuItem.Click += new System.EventHandler(this.LISTOFITEMToolStripMenuItem_Click);
+            this.ADDITEMToolStripMenuItem.Name = "ADDITEMToolStripMenuItem";
+            this.ADDITEMToolStripMenuItem.Size = new System.Drawing.Size(210, 22);
+            this.ADDITEMToolStripMenuItem.Text = "ADD ITEM";
+            this.ADDITEMToolStripMenuItem.Click += new System.EventHandler(this.ADDITEMToolStripMenuItem_Click);
             // 
             // ToolStripMenuItem5
             // 
@@ -221,46 +221,46 @@ namespace DESKTOP_POS
             this.mANAGECATEGORYToolStripMenuItem.Text = "MANAGE CATEGORY";
             this.mANAGECATEGORYToolStripMenuItem.Click += new System.EventHandler(this.mANAGECATEGORYToolStripMenuItem_Click);
             // 
-            // pOSToolStripMenuItem
+            // StockMenu
             // 
-            this.pOSToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.StockMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.stockToolStripMenuItem,
+            this.outOfStockToolStripMenuItem});
+            this.StockMenu.Name = "StockMenu";
+            this.StockMenu.Size = new System.Drawing.Size(57, 20);
+            this.StockMenu.Text = "STOCK";
+            // 
+            // stockToolStripMenuItem
+            // 
+            this.stockToolStripMenuItem.Name = "stockToolStripMenuItem";
+            this.stockToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
+            this.stockToolStripMenuItem.Text = "Stock";
+            this.stockToolStripMenuItem.Click += new System.EventHandler(this.stockToolStripMenuItem_Click);
+            // 
+            // outOfStockToolStripMenuItem
+            // 
+            this.outOfStockToolStripMenuItem.Name = "outOfStockToolStripMenuItem";
+            this.outOfStockToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
+            this.outOfStockToolStripMenuItem.Text = "Out of Stock";
+            this.outOfStockToolStripMenuItem.Click += new System.EventHandler(this.outOfStockToolStripMenuItem_Click);
+            // 
+            // PosMenu
+            // 
+            this.PosMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.salesEntryToolStripMenuItem,
-            this.outOfStockToolStripMenuItem1});
-            this.pOSToolStripMenuItem.Name = "pOSToolStripMenuItem";
-            this.pOSToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
-            this.pOSToolStripMenuItem.Text = "STOCK";
+            this.viewSalesToolStripMenuItem,
+            this.vIEWSALEDETAILSToolStripMenuItem,
+            this.addbillToolStripMenuItem});
+            this.PosMenu.Name = "PosMenu";
+            this.PosMenu.Size = new System.Drawing.Size(42, 20);
+            this.PosMenu.Text = "POS";
             // 
             // salesEntryToolStripMenuItem
             // 
             this.salesEntryToolStripMenuItem.Name = "salesEntryToolStripMenuItem";
-            this.salesEntryToolStripMenuItem.Size = new System.Drawing.Size(145, 22);
-            this.salesEntryToolStripMenuItem.Text = "Stock";
+            this.salesEntryToolStripMenuItem.Size = new System.Drawing.Size(189, 22);
+            this.salesEntryToolStripMenuItem.Text = "Sales Entry";
             this.salesEntryToolStripMenuItem.Click += new System.EventHandler(this.salesEntryToolStripMenuItem_Click);
-            // 
-            // outOfStockToolStripMenuItem1
-            // 
-            this.outOfStockToolStripMenuItem1.Name = "outOfStockToolStripMenuItem1";
-            this.outOfStockToolStripMenuItem1.Size = new System.Drawing.Size(145, 22);
-            this.outOfStockToolStripMenuItem1.Text = "Out of Stock";
-            this.outOfStockToolStripMenuItem1.Click += new System.EventHandler(this.outOfStockToolStripMenuItem1_Click);
-            // 
-            // pOSToolStripMenuItem1
-            // 
-            this.pOSToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.salesEntryToolStripMenuItem1,
-            this.viewSalesToolStripMenuItem,
-            this.vIEWSALEDETAILSToolStripMenuItem,
-            this.addbillToolStripMenuItem});
-            this.pOSToolStripMenuItem1.Name = "pOSToolStripMenuItem1";
-            this.pOSToolStripMenuItem1.Size = new System.Drawing.Size(42, 20);
-            this.pOSToolStripMenuItem1.Text = "POS";
-            // 
-            // salesEntryToolStripMenuItem1
-            // 
-            this.salesEntryToolStripMenuItem1.Name = "salesEntryToolStripMenuItem1";
-            this.salesEntryToolStripMenuItem1.Size = new System.Drawing.Size(189, 22);
-            this.salesEntryToolStripMenuItem1.Text = "Sales Entry";
-            this.salesEntryToolStripMenuItem1.Click += new System.EventHandler(this.salesEntryToolStripMenuItem1_Click);
             // 
             // viewSalesToolStripMenuItem
             // 

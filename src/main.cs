@@ -118,28 +118,21 @@ namespace DESKTOP_POS
             main.Show();
         }
 
-        /// <summary>
-        /// Despite its name, this handler is wired to the "Stock" entry under the STOCK menu, so it
-        /// opens the stock screen.
-        /// </summary>
-        private void salesEntryToolStripMenuItem_Click(object sender, EventArgs e)
+        private void stockToolStripMenuItem_Click(object sender, EventArgs e)
         {
             stock main = new stock();
             main.MdiParent = this;
             main.Show();
         }
 
-        /// <summary>
-        /// Wired to the "Sales Entry" entry under the POS menu.
-        /// </summary>
-        private void salesEntryToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void salesEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
             salesentry main = new salesentry();
             main.MdiParent = this;
             main.Show();
         }
 
-        private void outOfStockToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void outOfStockToolStripMenuItem_Click(object sender, EventArgs e)
         {
             outofstockfrm main = new outofstockfrm();
             main.MdiParent = this;
@@ -147,9 +140,9 @@ namespace DESKTOP_POS
         }
 
         /// <summary>
-        /// Wired to "ADD ITEM". It opens the same item screen as "ITEM INFORMATION".
+        /// It opens the same item screen as "ITEM INFORMATION".
         /// </summary>
-        private void LISTOFITEMToolStripMenuItem_Click(object sender, EventArgs e)
+        private void ADDITEMToolStripMenuItem_Click(object sender, EventArgs e)
         {
             item main = new item();
             main.MdiParent = this;

@@ -25,7 +25,7 @@ namespace DESKTOP_POS.Tests
             Ui.Exec("insert into tbl_stock values(1,1,@p0),(2,1,@p1),(3,2,@p2)", 1, 5, 1);
             shell = new main();
             shell.Show();
-            return Menu<salesentry>("salesEntryToolStripMenuItem1");
+            return Menu<salesentry>("salesEntryToolStripMenuItem");
         }
 
         T Menu<T>(string item) where T : Form
@@ -69,7 +69,7 @@ namespace DESKTOP_POS.Tests
         {
             Assert.Equal("1", Open().txtinvno.Text);
             Ui.Exec("insert into tbl_sale (SALES_ID, prefix, inv_id) values(@p0,'A',1)", 40000);
-            Assert.Equal("40001", Menu<salesentry>("salesEntryToolStripMenuItem1").txtinvno.Text);
+            Assert.Equal("40001", Menu<salesentry>("salesEntryToolStripMenuItem").txtinvno.Text);
         }
 
         [Fact]
