@@ -36,10 +36,10 @@ public class Form1 : Form
 	private void btnLogin_Click(object sender, EventArgs e)
 	{
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("select * from tbl_login where username=@username", con);
-		sQLiteCommand.Parameters.AddWithValue("@username", txtusername.Text);
+		SQLiteCommand command = new SQLiteCommand("select * from tbl_login where username=@username", con);
+		command.Parameters.AddWithValue("@username", txtusername.Text);
 		DataTable dataTable = new DataTable();
-		new SQLiteDataAdapter(sQLiteCommand).Fill(dataTable);
+		new SQLiteDataAdapter(command).Fill(dataTable);
 		con.Close();
 		DataRow row = dataTable.Rows.Cast<DataRow>().FirstOrDefault(r => checkpassword(txtpassword.Text, r["password"].ToString()));
 		if (row == null)

@@ -35,9 +35,9 @@ public class addhsn : Form
 	private void loadtax()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select * from tbl_tax", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from tbl_tax", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		cbtax.DataSource = dataTable;
 		cbtax.DisplayMember = "tax";
@@ -51,10 +51,10 @@ public class addhsn : Form
 			return;
 		}
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("insert into tbl_hsn(hsn_code,taxid) values(@hsncode,@taxid)", con);
-		sQLiteCommand.Parameters.AddWithValue("@hsncode", txtname.Text);
-		sQLiteCommand.Parameters.AddWithValue("@taxid", cbtax.SelectedValue);
-		sQLiteCommand.ExecuteNonQuery();
+		SQLiteCommand command = new SQLiteCommand("insert into tbl_hsn(hsn_code,taxid) values(@hsncode,@taxid)", con);
+		command.Parameters.AddWithValue("@hsncode", txtname.Text);
+		command.Parameters.AddWithValue("@taxid", cbtax.SelectedValue);
+		command.ExecuteNonQuery();
 		con.Close();
 		MessageBox.Show("Data Inserted Successfully.");
 		txtname.Text = "";

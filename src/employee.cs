@@ -36,9 +36,9 @@ public class employee : Form
 	private void loademployee()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select * from tbl_employee", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from tbl_employee", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvemployee.DataSource = dataTable;
 	}
@@ -50,11 +50,11 @@ public class employee : Form
 			return;
 		}
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("insert into tbl_employee(employee_name,address,phone) values(@name,@address,@phone)", con);
-		sQLiteCommand.Parameters.AddWithValue("@name", txtname.Text);
-		sQLiteCommand.Parameters.AddWithValue("@address", txtaddress.Text);
-		sQLiteCommand.Parameters.AddWithValue("@phone", txtphone.Text);
-		sQLiteCommand.ExecuteNonQuery();
+		SQLiteCommand command = new SQLiteCommand("insert into tbl_employee(employee_name,address,phone) values(@name,@address,@phone)", con);
+		command.Parameters.AddWithValue("@name", txtname.Text);
+		command.Parameters.AddWithValue("@address", txtaddress.Text);
+		command.Parameters.AddWithValue("@phone", txtphone.Text);
+		command.ExecuteNonQuery();
 		con.Close();
 		MessageBox.Show("Data Inserted Successfully.");
 		txtname.Text = "";

@@ -40,9 +40,9 @@ public class item : Form
 	private void loadtax()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select * from tbl_tax", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from tbl_tax", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		cbtax.DataSource = dataTable;
 		cbtax.DisplayMember = "tax";
@@ -51,9 +51,9 @@ public class item : Form
 	private void loaditem()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select * from tbl_item", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from tbl_item", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvitem.DataSource = dataTable;
 	}
@@ -65,13 +65,13 @@ public class item : Form
 			return;
 		}
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("insert into tbl_item(item_name,cost,sell_price,vat) values(@name,@cost,@price,@vat)", con);
-		sQLiteCommand.Parameters.AddWithValue("@name", txtname.Text);
+		SQLiteCommand command = new SQLiteCommand("insert into tbl_item(item_name,cost,sell_price,vat) values(@name,@cost,@price,@vat)", con);
+		command.Parameters.AddWithValue("@name", txtname.Text);
 		// An empty cost, price or tax is stored as 0, since salesentry reads them as numbers.
-		sQLiteCommand.Parameters.AddWithValue("@cost", txtcost.Text == "" ? "0" : txtcost.Text);
-		sQLiteCommand.Parameters.AddWithValue("@price", txtprice.Text == "" ? "0" : txtprice.Text);
-		sQLiteCommand.Parameters.AddWithValue("@vat", cbtax.SelectedValue == null ? "0" : cbtax.SelectedValue.ToString());
-		sQLiteCommand.ExecuteNonQuery();
+		command.Parameters.AddWithValue("@cost", txtcost.Text == "" ? "0" : txtcost.Text);
+		command.Parameters.AddWithValue("@price", txtprice.Text == "" ? "0" : txtprice.Text);
+		command.Parameters.AddWithValue("@vat", cbtax.SelectedValue == null ? "0" : cbtax.SelectedValue.ToString());
+		command.ExecuteNonQuery();
 		con.Close();
 		MessageBox.Show("Data Inserted Successfully.");
 		txtname.Text = "";

@@ -32,9 +32,9 @@ public class item_category : Form
 	private void loadcategory()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select * from tbl_category", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from tbl_category", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvcategory.DataSource = dataTable;
 	}
@@ -46,9 +46,9 @@ public class item_category : Form
 			return;
 		}
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("insert into tbl_category(category_name) values(@name)", con);
-		sQLiteCommand.Parameters.AddWithValue("@name", txtname.Text);
-		sQLiteCommand.ExecuteNonQuery();
+		SQLiteCommand command = new SQLiteCommand("insert into tbl_category(category_name) values(@name)", con);
+		command.Parameters.AddWithValue("@name", txtname.Text);
+		command.ExecuteNonQuery();
 		con.Close();
 		MessageBox.Show("Data Inserted Successfully.");
 		txtname.Text = "";

@@ -26,10 +26,10 @@ public class outofstockfrm : Form
 	private void loadoutofstock()
 	{
 		con.Open();
-		string text = "select itm.item_id,itm.item_name,ifnull(sum(st.quantity),0) as quantity from tbl_item itm left join tbl_stock st on st.item_id=itm.item_id group by itm.item_id,itm.item_name having ifnull(sum(st.quantity),0)=0";
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter(text, con);
+		string query = "select itm.item_id,itm.item_name,ifnull(sum(st.quantity),0) as quantity from tbl_item itm left join tbl_stock st on st.item_id=itm.item_id group by itm.item_id,itm.item_name having ifnull(sum(st.quantity),0)=0";
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvoutofstock.DataSource = dataTable;
 	}

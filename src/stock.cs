@@ -36,9 +36,9 @@ public class stock : Form
 	private void loaditem()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select item_id,item_name from tbl_item order by item_name", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select item_id,item_name from tbl_item order by item_name", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		cbitem.DataSource = dataTable;
 		cbitem.DisplayMember = "item_name";
@@ -47,9 +47,9 @@ public class stock : Form
 	private void loadstock()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select st.stock_id,itm.item_name,st.quantity from tbl_stock st inner join tbl_item itm on itm.item_id=st.item_id order by st.stock_id", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select st.stock_id,itm.item_name,st.quantity from tbl_stock st inner join tbl_item itm on itm.item_id=st.item_id order by st.stock_id", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvstock.DataSource = dataTable;
 	}
@@ -61,10 +61,10 @@ public class stock : Form
 			return;
 		}
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("insert into tbl_stock(item_id,quantity) values(@itemid,@quantity)", con);
-		sQLiteCommand.Parameters.AddWithValue("@itemid", cbitem.SelectedValue);
-		sQLiteCommand.Parameters.AddWithValue("@quantity", txtquantity.Text);
-		sQLiteCommand.ExecuteNonQuery();
+		SQLiteCommand command = new SQLiteCommand("insert into tbl_stock(item_id,quantity) values(@itemid,@quantity)", con);
+		command.Parameters.AddWithValue("@itemid", cbitem.SelectedValue);
+		command.Parameters.AddWithValue("@quantity", txtquantity.Text);
+		command.ExecuteNonQuery();
 		con.Close();
 		MessageBox.Show("Data Inserted Successfully.");
 		txtquantity.Text = "";

@@ -36,9 +36,9 @@ public class supplier : Form
 	private void loadsupplier()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select * from tbl_supplier", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from tbl_supplier", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvsupplier.DataSource = dataTable;
 	}
@@ -50,11 +50,11 @@ public class supplier : Form
 			return;
 		}
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("insert into tbl_supplier(supplier_name,address,phone) values(@name,@address,@phone)", con);
-		sQLiteCommand.Parameters.AddWithValue("@name", txtname.Text);
-		sQLiteCommand.Parameters.AddWithValue("@address", txtaddress.Text);
-		sQLiteCommand.Parameters.AddWithValue("@phone", txtphone.Text);
-		sQLiteCommand.ExecuteNonQuery();
+		SQLiteCommand command = new SQLiteCommand("insert into tbl_supplier(supplier_name,address,phone) values(@name,@address,@phone)", con);
+		command.Parameters.AddWithValue("@name", txtname.Text);
+		command.Parameters.AddWithValue("@address", txtaddress.Text);
+		command.Parameters.AddWithValue("@phone", txtphone.Text);
+		command.ExecuteNonQuery();
 		con.Close();
 		MessageBox.Show("Data Inserted Successfully.");
 		txtname.Text = "";

@@ -30,10 +30,10 @@ public class taxandhsn : Form
 	private void loadhsn()
 	{
 		con.Open();
-		string text = "select hsn.hsn_id,hsn.hsn_code,tx.tax from tbl_hsn hsn left join tbl_tax tx on tx.taxid=hsn.taxid order by hsn.hsn_id";
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter(text, con);
+		string query = "select hsn.hsn_id,hsn.hsn_code,tx.tax from tbl_hsn hsn left join tbl_tax tx on tx.taxid=hsn.taxid order by hsn.hsn_id";
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvhsn.DataSource = dataTable;
 	}

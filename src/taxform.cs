@@ -57,11 +57,11 @@ public class taxform : Form
 	private void loadtax()
 	{
 		con.Open();
-		string text = "select * from tbl_tax";
-		SQLiteCommand selectCommand = new SQLiteCommand(text, con);
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter(selectCommand);
+		string query = "select * from tbl_tax";
+		SQLiteCommand selectCommand = new SQLiteCommand(query, con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter(selectCommand);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvtax.DataSource = dataTable;
 	}
@@ -76,33 +76,33 @@ public class taxform : Form
 		if (btnSave.Text == "SAVE")
 		{
 			con.Open();
-			SQLiteCommand sQLiteCommand = new SQLiteCommand("select max(taxid)+1 as id from tbl_tax ", con);
-			sQLiteCommand.ExecuteNonQuery();
-			sQLiteCommand.CommandType = CommandType.Text;
-			SQLiteDataReader sQLiteDataReader = sQLiteCommand.ExecuteReader();
-			int num = 1;
-			while (sQLiteDataReader.Read())
+			SQLiteCommand command = new SQLiteCommand("select max(taxid)+1 as id from tbl_tax ", con);
+			command.ExecuteNonQuery();
+			command.CommandType = CommandType.Text;
+			SQLiteDataReader reader = command.ExecuteReader();
+			int id = 1;
+			while (reader.Read())
 			{
 				// max() over an empty table gives NULL, which reads as an empty string, so the
 				// first id is 1. Stored ids 1, 2 and 7 give 8.
-				if (sQLiteDataReader["id"].ToString() != "")
+				if (reader["id"].ToString() != "")
 				{
-					num = Convert.ToInt32(sQLiteDataReader["id"].ToString());
+					id = Convert.ToInt32(reader["id"].ToString());
 				}
 				else
 				{
-					num = 1;
+					id = 1;
 				}
 			}
-			sQLiteDataReader.Close();
+			reader.Close();
 			// The timestamp is stored as text, day first, in 12-hour form with AM/PM.
-			string value = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss tt");
+			string date = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss tt");
 			// The positional insert depends on tbl_tax column order: id, tax, then updte.
-			string cmdText = "insert into  tbl_tax values(" + num.ToString() + ",@tax,@updte)";
-			SQLiteCommand sQLiteCommand2 = new SQLiteCommand(cmdText, con);
-			sQLiteCommand2.Parameters.AddWithValue("@tax", txttax.Text);
-			sQLiteCommand2.Parameters.AddWithValue("@updte", value);
-			sQLiteCommand2.ExecuteNonQuery();
+			string insert = "insert into  tbl_tax values(" + id.ToString() + ",@tax,@updte)";
+			SQLiteCommand insertCommand = new SQLiteCommand(insert, con);
+			insertCommand.Parameters.AddWithValue("@tax", txttax.Text);
+			insertCommand.Parameters.AddWithValue("@updte", date);
+			insertCommand.ExecuteNonQuery();
 			txttax.Text = "";
 			con.Close();
 			loadtax();
@@ -126,20 +126,20 @@ public class taxform : Form
 				DESKTOP_POS.taxandhsn.btnaddtaxth = "NO";
 				MdiParent.Close();
 				Close();
-				main frmmdiparent2 = new main();
-				frmmdiparent2.Show();
+				main frmmdiparent = new main();
+				frmmdiparent.Show();
 				taxandhsn taxandhsn = new taxandhsn();
-				taxandhsn.MdiParent = frmmdiparent2;
+				taxandhsn.MdiParent = frmmdiparent;
 				taxandhsn.Show();
 			}
 			return;
 		}
 		con.Open();
-		string cmdText2 = "UPDATE tbl_tax SET tax = @tax WHERE taxid=@taxid";
-		SQLiteCommand sQLiteCommand3 = new SQLiteCommand(cmdText2, con);
-		sQLiteCommand3.Parameters.AddWithValue("@tax", txttax.Text);
-		sQLiteCommand3.Parameters.AddWithValue("@taxid", label4.Text);
-		sQLiteCommand3.ExecuteNonQuery();
+		string update = "UPDATE tbl_tax SET tax = @tax WHERE taxid=@taxid";
+		SQLiteCommand updateCommand = new SQLiteCommand(update, con);
+		updateCommand.Parameters.AddWithValue("@tax", txttax.Text);
+		updateCommand.Parameters.AddWithValue("@taxid", label4.Text);
+		updateCommand.ExecuteNonQuery();
 		MessageBox.Show("Data Updated Successfully.");
 		label4.Text = "";
 		txttax.Text = "";
@@ -157,11 +157,11 @@ public class taxform : Form
 			int columnIndex = dgvtax.CurrentCell.ColumnIndex;
 			if (columnIndex == 0)
 			{
-				DataGridViewRow dataGridViewRow = dgvtax.Rows[indexRow];
+				DataGridViewRow row = dgvtax.Rows[indexRow];
 				// Cell 0 is the edit trigger. Cell 1 gives the id, kept in the hidden label4, and
 				// cell 2 gives the rate.
-				label4.Text = dataGridViewRow.Cells[1].Value.ToString();
-				txttax.Text = dataGridViewRow.Cells[2].Value.ToString();
+				label4.Text = row.Cells[1].Value.ToString();
+				txttax.Text = row.Cells[2].Value.ToString();
 				btnSave.Text = "UPDATE";
 			}
 		}
@@ -189,10 +189,10 @@ public class taxform : Form
 			DESKTOP_POS.taxandhsn.btnaddtaxth = "NO";
 			MdiParent.Close();
 			Close();
-			main frmmdiparent2 = new main();
-			frmmdiparent2.Show();
+			main frmmdiparent = new main();
+			frmmdiparent.Show();
 			taxandhsn taxandhsn = new taxandhsn();
-			taxandhsn.MdiParent = frmmdiparent2;
+			taxandhsn.MdiParent = frmmdiparent;
 			taxandhsn.Show();
 		}
 		else

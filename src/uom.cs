@@ -32,9 +32,9 @@ public class uom : Form
 	private void loaduom()
 	{
 		con.Open();
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter("select * from tbl_uom", con);
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter("select * from tbl_uom", con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvuom.DataSource = dataTable;
 	}
@@ -46,9 +46,9 @@ public class uom : Form
 			return;
 		}
 		con.Open();
-		SQLiteCommand sQLiteCommand = new SQLiteCommand("insert into tbl_uom(uom_name) values(@name)", con);
-		sQLiteCommand.Parameters.AddWithValue("@name", txtname.Text);
-		sQLiteCommand.ExecuteNonQuery();
+		SQLiteCommand command = new SQLiteCommand("insert into tbl_uom(uom_name) values(@name)", con);
+		command.Parameters.AddWithValue("@name", txtname.Text);
+		command.ExecuteNonQuery();
 		con.Close();
 		MessageBox.Show("Data Inserted Successfully.");
 		txtname.Text = "";

@@ -27,10 +27,10 @@ public class viewsalesbillfrm : Form
 	private void loadsales()
 	{
 		con.Open();
-		string text = "select sl.SALES_ID,sl.invoice_no,sl.sales_date,cus.customer_name,sl.pay_mode,sl.total_amount,sl.paid_amount,sl.balance from tbl_sale sl left join tbl_customer cus on cus.customer_id=sl.customer_id order by sl.SALES_ID";
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter(text, con);
+		string query = "select sl.SALES_ID,sl.invoice_no,sl.sales_date,cus.customer_name,sl.pay_mode,sl.total_amount,sl.paid_amount,sl.balance from tbl_sale sl left join tbl_customer cus on cus.customer_id=sl.customer_id order by sl.SALES_ID";
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvsales.DataSource = dataTable;
 	}

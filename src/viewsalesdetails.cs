@@ -26,10 +26,10 @@ public class viewsalesdetails : Form
 	private void loadsalesdetails()
 	{
 		con.Open();
-		string text = "select sd.sales_id,itm.item_name,sd.quantity,sd.price,sd.total_price from tbl_sale_details sd inner join tbl_item itm on itm.item_id=sd.item_id order by sd.sales_id,sd.auto_id";
-		SQLiteDataAdapter sQLiteDataAdapter = new SQLiteDataAdapter(text, con);
+		string query = "select sd.sales_id,itm.item_name,sd.quantity,sd.price,sd.total_price from tbl_sale_details sd inner join tbl_item itm on itm.item_id=sd.item_id order by sd.sales_id,sd.auto_id";
+		SQLiteDataAdapter adapter = new SQLiteDataAdapter(query, con);
 		DataTable dataTable = new DataTable();
-		sQLiteDataAdapter.Fill(dataTable);
+		adapter.Fill(dataTable);
 		con.Close();
 		dgvsalesdetails.DataSource = dataTable;
 	}
