@@ -40,15 +40,14 @@ namespace DESKTOP_POS
         {
             this.InitializeComponent();
             this.con = new SQLiteConnection("Data Source=db_billing.db;Version=3;");
-            this.loadbusinesss();
+            this.loadbusiness();
         }
 
-        private void loadbusinesss()
+        private void loadbusiness()
         {
             this.con.Open();
             string cmdText = "select * from tbl_business ";
             SQLiteCommand cmd = new SQLiteCommand(cmdText, this.con);
-            SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd);
             SQLiteDataReader rdr = cmd.ExecuteReader();
             if (rdr.HasRows)
             {
@@ -70,12 +69,12 @@ namespace DESKTOP_POS
 
         private void businessinformation_Load(object sender, EventArgs e)
         {
-            this.loadbusinesss();
+            this.loadbusiness();
         }
 
-        private void btnSave_Click_1(object sender, EventArgs e)
+        private void btnSave_Click(object sender, EventArgs e)
         {
-            if (((((this.txtname.Text == "") || (this.txtcperson.Text == "")) || (this.txtaddress.Text == "")) || (this.txtphone.Text == "")) || (this.txtplace.Text == ""))
+            if (this.txtname.Text == "" || this.txtcperson.Text == "" || this.txtaddress.Text == "" || this.txtphone.Text == "" || this.txtplace.Text == "")
             {
                 MessageBox.Show("Please fill mandatory Fields..");
             }
@@ -93,30 +92,30 @@ namespace DESKTOP_POS
                 command.Parameters.AddWithValue("@place", this.txtplace.Text);
                 command.ExecuteNonQuery();
                 MessageBox.Show("Business Details Inserted successfully!");
-                SQLiteCommand command2 = new SQLiteCommand("select max(id)+1 as id from tbl_login ", this.con);
-                command2.ExecuteNonQuery();
-                command2.CommandType = CommandType.Text;
-                SQLiteDataReader reader = command2.ExecuteReader();
-                int num = 1;
+                SQLiteCommand idCommand = new SQLiteCommand("select max(id)+1 as id from tbl_login ", this.con);
+                idCommand.ExecuteNonQuery();
+                idCommand.CommandType = CommandType.Text;
+                SQLiteDataReader reader = idCommand.ExecuteReader();
+                int id = 1;
                 while (reader.Read())
                 {
                     if (reader["id"].ToString() != "")
                     {
-                        num = Convert.ToInt32(reader["id"].ToString());
+                        id = Convert.ToInt32(reader["id"].ToString());
                     }
                     else
                     {
-                        num = 1;
+                        id = 1;
                     }
                 }
                 reader.Close();
-                string str2 = "insert into tbl_login values(" + num.ToString() + ",'','', 0 ,'')";
-                SQLiteCommand command3 = new SQLiteCommand(str2, this.con);
-                command3.ExecuteNonQuery();
-                string str3 = DateTime.Now.ToString("yyyy-MM-dd");
-                string str4 = "insert into tbl_regdate values('" + str3 + "','" + str3 + "')";
-                SQLiteCommand command4 = new SQLiteCommand(str4, this.con);
-                command4.ExecuteNonQuery();
+                string loginInsert = "insert into tbl_login values(" + id.ToString() + ",'','', 0 ,'')";
+                SQLiteCommand loginCommand = new SQLiteCommand(loginInsert, this.con);
+                loginCommand.ExecuteNonQuery();
+                string today = DateTime.Now.ToString("yyyy-MM-dd");
+                string regdateInsert = "insert into tbl_regdate values('" + today + "','" + today + "')";
+                SQLiteCommand regdateCommand = new SQLiteCommand(regdateInsert, this.con);
+                regdateCommand.ExecuteNonQuery();
                 this.txtaddress.Text = "";
                 this.txtcperson.Text = "";
                 this.txtgst.Text = "";
@@ -126,23 +125,23 @@ namespace DESKTOP_POS
                 this.txtslogan.Text = "";
                 Form1.regid = 0;
                 this.con.Close();
-                base.Hide();
-                base.MdiParent.Hide();
+                this.Hide();
+                this.MdiParent.Hide();
                 new Form1().Show();
             }
             else
             {
                 this.con.Open();
-                string str5 = "UPDATE tbl_business SET business_name = @name, address = @address, telephone = @phone,contact_person = @cperson,business_slogan =@slogan,place=@place,gst=@gst ";
-                SQLiteCommand command5 = new SQLiteCommand(str5, this.con);
-                command5.Parameters.AddWithValue("@name", this.txtname.Text);
-                command5.Parameters.AddWithValue("@address", this.txtaddress.Text);
-                command5.Parameters.AddWithValue("@phone", this.txtphone.Text);
-                command5.Parameters.AddWithValue("@cperson", this.txtcperson.Text);
-                command5.Parameters.AddWithValue("@slogan", this.txtslogan.Text);
-                command5.Parameters.AddWithValue("@place", this.txtplace.Text);
-                command5.Parameters.AddWithValue("@gst", this.txtgst.Text);
-                command5.ExecuteNonQuery();
+                string cmdText = "UPDATE tbl_business SET business_name = @name, address = @address, telephone = @phone,contact_person = @cperson,business_slogan =@slogan,place=@place,gst=@gst ";
+                SQLiteCommand command = new SQLiteCommand(cmdText, this.con);
+                command.Parameters.AddWithValue("@name", this.txtname.Text);
+                command.Parameters.AddWithValue("@address", this.txtaddress.Text);
+                command.Parameters.AddWithValue("@phone", this.txtphone.Text);
+                command.Parameters.AddWithValue("@cperson", this.txtcperson.Text);
+                command.Parameters.AddWithValue("@slogan", this.txtslogan.Text);
+                command.Parameters.AddWithValue("@place", this.txtplace.Text);
+                command.Parameters.AddWithValue("@gst", this.txtgst.Text);
+                command.ExecuteNonQuery();
                 MessageBox.Show("Business Details successfully Updated!");
                 this.label4.Text = "";
                 this.txtaddress.Text = "";
@@ -156,12 +155,12 @@ namespace DESKTOP_POS
                 this.con.Close();
                 if (Form1.usernamee != null)
                 {
-                    this.loadbusinesss();
+                    this.loadbusiness();
                 }
                 else
                 {
-                    base.Hide();
-                    base.MdiParent.Hide();
+                    this.Hide();
+                    this.MdiParent.Hide();
                     new Form1().Show();
                 }
             }
@@ -347,7 +346,7 @@ namespace DESKTOP_POS
             this.btnSave.Text = "SAVE";
             this.btnSave.TextAlign = ContentAlignment.MiddleRight;
             this.btnSave.UseVisualStyleBackColor = false;
-            this.btnSave.Click += new EventHandler(this.btnSave_Click_1);
+            this.btnSave.Click += new EventHandler(this.btnSave_Click);
             // 
             // label6
             // 

@@ -54,7 +54,6 @@ namespace DESKTOP_POS
             int empid = Form1.empid;
             string cmdText = "select * from tbl_login where empid=" + empid.ToString();
             SQLiteCommand cmd = new SQLiteCommand(cmdText, this.con);
-            SQLiteDataAdapter adapter = new SQLiteDataAdapter(cmd);
             SQLiteDataReader rdr = cmd.ExecuteReader();
             if (rdr.HasRows)
             {
