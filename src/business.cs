@@ -89,7 +89,7 @@ namespace DESKTOP_POS
                     label4.Text = row.Cells[1].Value.ToString();
                     con.Open();
                     DataTable dt = new DataTable();
-                    string sqlquery = "select * from tbl_customer where customer_id=" + Convert.ToInt32(label4.Text.ToString());
+                    string sqlquery = "select * from tbl_customer where customer_id=" + Convert.ToInt32(label4.Text);
                     SQLiteCommand cmd = new SQLiteCommand(sqlquery, con);
                     SQLiteDataAdapter da1 = new SQLiteDataAdapter(cmd);
                     da1.Fill(dt);
@@ -108,12 +108,12 @@ namespace DESKTOP_POS
                             txtAddress.Text = row.Cells[4].Value.ToString();
                             txtPhone.Text = row.Cells[5].Value.ToString();
                             dtpBalanceDate.Text = row.Cells[6].Value.ToString();
-                            string stastus = row.Cells[7].Value.ToString();
+                            string status = row.Cells[7].Value.ToString();
                             txtEmail.Text = row.Cells[3].Value.ToString();
                             btnSave.Text = "UPDATE";
                             // The grid shows status as the stored number, so "1" maps back to the
                             // Active combo entry.
-                            if (stastus == "1")
+                            if (status == "1")
                             {
                                 cmbStatus.Text = "Active";
                             }

@@ -21,7 +21,7 @@ namespace DESKTOP_POS
             this.txtdate = new System.Windows.Forms.TextBox();
             this.lblinvno = new System.Windows.Forms.Label();
             this.lbldate = new System.Windows.Forms.Label();
-            this.lblcustcide = new System.Windows.Forms.Label();
+            this.lblcustcode = new System.Windows.Forms.Label();
             this.lblcustname = new System.Windows.Forms.Label();
             this.txtcustname = new System.Windows.Forms.TextBox();
             this.txtitem = new System.Windows.Forms.TextBox();
@@ -98,15 +98,15 @@ namespace DESKTOP_POS
             this.lbldate.TabIndex = 492;
             this.lbldate.Text = "Date";
             // 
-            // lblcustcide
+            // lblcustcode
             // 
-            this.lblcustcide.AutoSize = true;
-            this.lblcustcide.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lblcustcide.Location = new System.Drawing.Point(672, 16);
-            this.lblcustcide.Name = "lblcustcide";
-            this.lblcustcide.Size = new System.Drawing.Size(101, 16);
-            this.lblcustcide.TabIndex = 493;
-            this.lblcustcide.Text = "Customer Code";
+            this.lblcustcode.AutoSize = true;
+            this.lblcustcode.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblcustcode.Location = new System.Drawing.Point(672, 16);
+            this.lblcustcode.Name = "lblcustcode";
+            this.lblcustcode.Size = new System.Drawing.Size(101, 16);
+            this.lblcustcode.TabIndex = 493;
+            this.lblcustcode.Text = "Customer Code";
             // 
             // lblcustname
             // 
@@ -147,7 +147,7 @@ namespace DESKTOP_POS
             this.groupBox1.Controls.Add(this.txtdate);
             this.groupBox1.Controls.Add(this.lblcustname);
             this.groupBox1.Controls.Add(this.lbldate);
-            this.groupBox1.Controls.Add(this.lblcustcide);
+            this.groupBox1.Controls.Add(this.lblcustcode);
             this.groupBox1.Controls.Add(this.txtcustcode);
             this.groupBox1.Location = new System.Drawing.Point(6, 12);
             this.groupBox1.Name = "groupBox1";
@@ -421,7 +421,7 @@ namespace DESKTOP_POS
         internal System.Windows.Forms.TextBox txtdate;
         private System.Windows.Forms.Label lblinvno;
         private System.Windows.Forms.Label lbldate;
-        private System.Windows.Forms.Label lblcustcide;
+        private System.Windows.Forms.Label lblcustcode;
         private System.Windows.Forms.Label lblcustname;
         internal System.Windows.Forms.TextBox txtcustname;
         internal System.Windows.Forms.TextBox txtitem;

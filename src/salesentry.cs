@@ -27,7 +27,7 @@ namespace DESKTOP_POS
         public static string customernamee = "", invoicedate = "", invoicetime = "";
         SQLiteDataAdapter da;
         int indexRow = 0;
-        int indexcoloumn = 0;
+        int indexcolumn = 0;
         /// <summary>
         /// Holds the per-prefix counter from filltaxinvid as text. taxinv is the prefix followed by
         /// this value.
@@ -66,15 +66,15 @@ namespace DESKTOP_POS
             // txtinvno.
             if (txtcustcode.Text != "")
             {
-                salessid = Convert.ToInt32(txtinvno.Text.ToString());
-                customercodee = Convert.ToInt32(txtcustcode.Text.ToString());
+                salessid = Convert.ToInt32(txtinvno.Text);
+                customercodee = Convert.ToInt32(txtcustcode.Text);
                 invoicedate = txtdate.Text;
                 Auto();
                 Autoitemname();
             }
             else if (txtinvno.Text != "")
             {
-                salessid = Convert.ToInt32(txtinvno.Text.ToString());
+                salessid = Convert.ToInt32(txtinvno.Text);
                 customercodee = 0;
                 customernamee = "";
                 invoicedate = txtdate.Text;
@@ -178,12 +178,12 @@ namespace DESKTOP_POS
         /// becomes "8". A prefix with no rows yet starts at "1". The B sequence never moves the A
         /// one.
         /// </summary>
-        private void filltaxinvid(string prfix)
+        private void filltaxinvid(string prefix)
         {
             con.Open();
             SQLiteCommand sqlite_cmd1;
             sqlite_cmd1 = new SQLiteCommand("select max(inv_id)+1 as id from tbl_sale where prefix=@prefix ", con);
-            sqlite_cmd1.Parameters.AddWithValue("@prefix", prfix);
+            sqlite_cmd1.Parameters.AddWithValue("@prefix", prefix);
             sqlite_cmd1.ExecuteNonQuery();
             sqlite_cmd1.CommandType = CommandType.Text;
             SQLiteDataReader sqlite_datareader1 = sqlite_cmd1.ExecuteReader();
@@ -292,13 +292,13 @@ namespace DESKTOP_POS
                             string source = "POS";
                             int CustomerCode = 0;
                             if(txtcustname.Text != "" && txtcustcode.Text != "")
-                            CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
+                            CustomerCode = Convert.ToInt32(txtcustcode.Text);
                             for (int i = 0; i < table.Rows.Count; i++)
                             {
                                 itemid = Convert.ToInt32(table.Rows[i]["item_id"].ToString());
                                 // chkstockavailability returns 1 or 0, not a count. On 0 the line
                                 // is not added, and the user has already seen a message.
-                                int newvalue = Convert.ToInt32(chkstockavailability(itemid, 1));
+                                int newvalue = chkstockavailability(itemid, 1);
                                 if (newvalue != 0)
                                 {
                                     quantity = 1;
@@ -319,7 +319,7 @@ namespace DESKTOP_POS
                                 
                                     // This is a positional insert, so the values must follow the
                                     // column order of tbl_saletemp_details.
-                                    string inserttempdetails = "insert into  tbl_saletemp_details values(" + newslid.ToString() + "," + Convert.ToInt32(txtinvno.Text.ToString()).ToString()
+                                    string inserttempdetails = "insert into  tbl_saletemp_details values(" + newslid.ToString() + "," + Convert.ToInt32(txtinvno.Text).ToString()
                                         + ",'" + itemid.ToString() + "'," + quantity.ToString() + "," + cost.ToString() + "," + sell_price.ToString() + "," + vat.ToString() + ",'" + discount.ToString() + "'," + totalcost.ToString()
                                         + "," + totalprice.ToString() + "," + subtotal.ToString() + ",'')";
                                     SQLiteCommand sqlite_cmd2;
@@ -361,7 +361,7 @@ namespace DESKTOP_POS
                 
 
                 con.Open();
-                da = new SQLiteDataAdapter("select * from tbl_saletemp_details sd inner join tbl_item itm on itm.item_id=sd.item_id  where itm.item_name=@itemname and sales_id=" + Convert.ToInt32(txtinvno.Text.ToString()).ToString() + " ", con);
+                da = new SQLiteDataAdapter("select * from tbl_saletemp_details sd inner join tbl_item itm on itm.item_id=sd.item_id  where itm.item_name=@itemname and sales_id=" + Convert.ToInt32(txtinvno.Text).ToString() + " ", con);
                 da.SelectCommand.Parameters.AddWithValue("@itemname", txtitem.Text);
                 int col = 0;
 
@@ -380,7 +380,7 @@ namespace DESKTOP_POS
                     {
                         int quantityd = Convert.ToInt32(table.Rows[i]["quantity"].ToString());
                         int itemid = Convert.ToInt32(table.Rows[i]["item_id"].ToString());
-                        int newvalue = Convert.ToInt32(chkstockavailability(itemid, quantityd + 1));
+                        int newvalue = chkstockavailability(itemid, quantityd + 1);
                         if (newvalue != 0)
                         {
                             quantityd = quantityd + 1;
@@ -480,7 +480,7 @@ namespace DESKTOP_POS
                 // matched none leaves txtcustcode empty and sells as a walk-in.
                 if (txtcustname.Text != "" && txtcustcode.Text != "")
                 {
-                    CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
+                    CustomerCode = Convert.ToInt32(txtcustcode.Text);
                     customername = txtcustname.Text;
                 }
                 else
@@ -507,9 +507,9 @@ namespace DESKTOP_POS
 
                     // This is a positional insert, so the value order must match the
                     // tbl_billdetails columns.
-                    string inserttempdetails = "insert into  tbl_billdetails values(" + newslid.ToString() + "," + Convert.ToInt32(txtinvno.Text.ToString()).ToString()
-                        + ",'',@saledate,'" + logtime + "'," + CustomerCode.ToString()  + ",@customername," + 0.ToString() + ",'',"
-                        + 0.ToString() + "," + 0.ToString() + "," + totalprice.ToString() + "," + vat.ToString() + "," + subtotal.ToString() + ",@itemname)";
+                    string inserttempdetails = "insert into  tbl_billdetails values(" + newslid.ToString() + "," + Convert.ToInt32(txtinvno.Text).ToString()
+                        + ",'',@saledate,'" + logtime + "'," + CustomerCode.ToString()  + ",@customername,0,'',"
+                        + "0,0," + totalprice.ToString() + "," + vat.ToString() + "," + subtotal.ToString() + ",@itemname)";
                     
                     
                     SQLiteCommand sqlite_cmd2;
@@ -544,10 +544,10 @@ namespace DESKTOP_POS
                 if (txtcustname.Text == "")
                     CustomerCode = 0;
                 else
-                    CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
-                string insertsales = "insert into  tbl_sale values(" + Convert.ToInt32(txtinvno.Text.ToString()).ToString() + ",@saledate,'" 
-                    + logtime + "'," + 1.ToString() + "," + CustomerCode.ToString() + ",'','" + 0.ToString() + "','" + source.ToString() + "',@paymode,'','', '','"
-                    + 0.ToString() + "','" + 0.ToString() + "', '', '', '')";
+                    CustomerCode = Convert.ToInt32(txtcustcode.Text);
+                string insertsales = "insert into  tbl_sale values(" + Convert.ToInt32(txtinvno.Text).ToString() + ",@saledate,'" 
+                    + logtime + "',1," + CustomerCode.ToString() + ",'','0','" + source + "',@paymode,'','', '','"
+                    + "0','0', '', '', '')";
                 SQLiteCommand sqlite_cmd1;
                 sqlite_cmd1 = new SQLiteCommand(insertsales, con);
                 sqlite_cmd1.Parameters.AddWithValue("@saledate", txtdate.Text);
@@ -700,7 +700,7 @@ namespace DESKTOP_POS
                 if (txtcustname.Text == "" || txtcustcode.Text == "")
                     CustomerCode = 0;
                 else
-                    CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
+                    CustomerCode = Convert.ToInt32(txtcustcode.Text);
 
                 string so2 = "select  * from tbl_saletemp_details where sales_id =@salesid ";
                 SQLiteCommand commandsale2 = new SQLiteCommand(so2, con);
@@ -732,9 +732,9 @@ namespace DESKTOP_POS
                 
                 // Inserting this row is what makes this SALES_ID taken for fillinvnumber. Payment,
                 // total and balance are stored as the text in their boxes.
-                string salessave = "insert into  tbl_sale values(" + Convert.ToInt32(txtinvno.Text.ToString()).ToString() 
-                    + ",@saledate,'" + logtime + "'," + 1.ToString() + "," + CustomerCode.ToString() + ",'',@payment"
-                    + ",'" + source.ToString() + "',@paymode,'','', '',@totalamount,@balance, '" + bilprefix + "', '" + invid + "', '" + taxinv + "')";
+                string salessave = "insert into  tbl_sale values(" + Convert.ToInt32(txtinvno.Text).ToString() 
+                    + ",@saledate,'" + logtime + "',1," + CustomerCode.ToString() + ",'',@payment"
+                    + ",'" + source + "',@paymode,'','', '',@totalamount,@balance, '" + bilprefix + "', '" + invid + "', '" + taxinv + "')";
                 SQLiteCommand sqlite_cmd1;
                 sqlite_cmd1 = new SQLiteCommand(salessave, con);
                 sqlite_cmd1.Parameters.AddWithValue("@saledate", txtdate.Text);
@@ -760,7 +760,7 @@ namespace DESKTOP_POS
                 // itself.
                 con.Close();
 
-                salessid = Convert.ToInt32(txtinvno.Text.ToString());
+                salessid = Convert.ToInt32(txtinvno.Text);
                 billingdemo print = new billingdemo();
                 print.Show();
                 txtcustcode.Text = "";
@@ -791,10 +791,10 @@ namespace DESKTOP_POS
                     for (int i = 0; i < dtsale1.Rows.Count; i++)
                     {
                        
-                        int quntitys = Convert.ToInt32(dtsale1.Rows[i]["quantity"].ToString());
+                        int soldquantity = Convert.ToInt32(dtsale1.Rows[i]["quantity"].ToString());
                         int itemid = Convert.ToInt32(dtsale1.Rows[i]["item_id"].ToString());
                         // Takes each line's quantity off stock, oldest batch first.
-                        stockdecrement(itemid, quntitys);
+                        stockdecrement(itemid, soldquantity);
 
                     }
                 }
@@ -831,7 +831,7 @@ namespace DESKTOP_POS
                 int CustomerCode = 0;
                 if (txtcustcode.Text != "")
                 {
-                    CustomerCode = Convert.ToInt32(txtcustcode.Text.ToString());
+                    CustomerCode = Convert.ToInt32(txtcustcode.Text);
                 }
 
                 double grandtotal = 0;
@@ -914,7 +914,6 @@ namespace DESKTOP_POS
             int slno = e.RowIndex;
             DataGridViewRow dr = dgvsalesdetails.Rows[indexRow];
             int grossTotal = 0;
-            int qunty = 0;
 
             if (this.dgvsalesdetails.CurrentCell.ColumnIndex.Equals(3))
             {
@@ -924,13 +923,13 @@ namespace DESKTOP_POS
 
             }
 
-            indexcoloumn = this.dgvsalesdetails.CurrentCell.ColumnIndex;
+            indexcolumn = this.dgvsalesdetails.CurrentCell.ColumnIndex;
             int indexrowv = this.dgvsalesdetails.CurrentCell.RowIndex;
-            if (indexcoloumn == 3)
+            if (indexcolumn == 3)
             {
                 con.Open();
                 int itemid = Convert.ToInt32(dgvsalesdetails.CurrentRow.Cells[7].Value.ToString());
-                int sales_id = Convert.ToInt32(txtinvno.Text.ToString());
+                int sales_id = Convert.ToInt32(txtinvno.Text);
                
                 string sqldetails = "select * from tbl_saletemp_details where sales_id=" + sales_id.ToString() + " and item_id=" + itemid.ToString() + " ";
                 SQLiteCommand commanda = new SQLiteCommand(sqldetails, con);
@@ -956,12 +955,11 @@ namespace DESKTOP_POS
                 }
                 else
                 {
-                    qunty = quantity;
 
                     
                     //    check for stock
-                    string sqite_cmdstk = "select * from tbl_stock where item_id=" + itemid.ToString() + "  order by  stock_id desc ";
-                    SQLiteCommand commandstk = new SQLiteCommand(sqite_cmdstk, con);
+                    string stockquery = "select * from tbl_stock where item_id=" + itemid.ToString() + "  order by  stock_id desc ";
+                    SQLiteCommand commandstk = new SQLiteCommand(stockquery, con);
                     SQLiteDataAdapter comsalesdatastk = new SQLiteDataAdapter(commandstk);
                     DataTable dtsalestk = new DataTable();
                     comsalesdatastk.Fill(dtsalestk);
@@ -974,13 +972,13 @@ namespace DESKTOP_POS
                         string newstockidd = "";
                         for (int i = 0; i < dtsalestk.Rows.Count; i++)
                         {
-                            int quntity = Convert.ToInt32(dtsalestk.Rows[i]["quantity"].ToString());
+                            int batchquantity = Convert.ToInt32(dtsalestk.Rows[i]["quantity"].ToString());
                          
 
                             newstockid = Convert.ToInt32(dtsalestk.Rows[i]["stock_id"].ToString());
                             if (originalquantity < quantity)
                             {
-                                newvaluehold = Convert.ToInt32(chkstockavailability(itemid, qunty));
+                                newvaluehold = chkstockavailability(itemid, quantity);
                             
                             }
 
@@ -1035,7 +1033,7 @@ namespace DESKTOP_POS
                                 
                                  int customerid = 0;
                                  if (txtcustcode.Text != "")
-                                     customerid = Convert.ToInt32(txtcustcode.Text.ToString());
+                                     customerid = Convert.ToInt32(txtcustcode.Text);
 
                                 
                                 string updatesales = "Update tbl_saletemp_details  set quantity=" + quantity.ToString() + ",total_cost=" + templesscost.ToString() + ",total_price=" + sellingprice.ToString() + ", sub_total=" + grndtot.ToString() + " where SALES_ID=@salesid and item_id=" + itemid.ToString() ;
@@ -1142,9 +1140,9 @@ namespace DESKTOP_POS
         /// </summary>
         private int chkstockavailability(int itemid,int quantity)
         {
-            int qunatityavailable = 0;
-            string sqite_cmd = "select * from tbl_stock where item_id=" + itemid.ToString() + " order by  stock_id asc ";
-            SQLiteCommand command = new SQLiteCommand(sqite_cmd, con);
+            int quantityavailable = 0;
+            string stockquery = "select * from tbl_stock where item_id=" + itemid.ToString() + " order by  stock_id asc ";
+            SQLiteCommand command = new SQLiteCommand(stockquery, con);
             SQLiteDataAdapter comsalesdata = new SQLiteDataAdapter(command);
             DataTable dtsale = new DataTable();
             comsalesdata.Fill(dtsale);
@@ -1157,36 +1155,36 @@ namespace DESKTOP_POS
                 string newstockidd = "";
                 for (int i = 0; i < dtsale.Rows.Count; i++)
                 {
-                    int quntiys = Convert.ToInt32(dtsale.Rows[i]["quantity"].ToString());
+                    int batchquantity = Convert.ToInt32(dtsale.Rows[i]["quantity"].ToString());
                     newstockid = Convert.ToInt32(dtsale.Rows[i]["stock_id"].ToString());
-                    if (quntiys == 0)
+                    if (batchquantity == 0)
                     {
                         if (i == dtsale.Rows.Count - 1)
                         {
                             MessageBox.Show("STOCK IS UNAVAILABLE");
-                            qunatityavailable = 0;
+                            quantityavailable = 0;
                         }
                     }
                     else
                     {
-                        if (quntiys >= quantity)
+                        if (batchquantity >= quantity)
                         {
-                            qunatityavailable = 1;
+                            quantityavailable = 1;
                             break;
                         }
-                        else if (quntiys < quantity)
+                        else if (batchquantity < quantity)
                         {
                             // quantity is a local copy, so lowering it only affects this walk.
-                            quantity = quantity - quntiys;
+                            quantity = quantity - batchquantity;
                             if (i == dtsale.Rows.Count - 1)
                             {
-                                MessageBox.Show(quntiys.ToString() + " no of stock is available");
-                                qunatityavailable = 0;
+                                MessageBox.Show(batchquantity.ToString() + " no of stock is available");
+                                quantityavailable = 0;
                             }
                         }
                         else
                         {
-                            qunatityavailable = 0;
+                            quantityavailable = 0;
                         }
                     }
 
@@ -1197,11 +1195,11 @@ namespace DESKTOP_POS
                 MessageBox.Show("stock is Un available..");
             }
 
-            return qunatityavailable;
+            return quantityavailable;
 
         }
 
-        private void siockdecrement()
+        private void stockdecrement()
         {
             con.Open();
 
@@ -1219,9 +1217,9 @@ namespace DESKTOP_POS
                     {
 
                         int itemid = Convert.ToInt32(dtsale1.Rows[i]["item_id"].ToString());
-                        int quntitys = Convert.ToInt32(dtsale1.Rows[i]["quantity"].ToString());
-                        string sqite_cmd1 = "select * from tbl_stock where item_id=" + itemid.ToString() + " order by  stock_id asc ";
-                        SQLiteCommand command1 = new SQLiteCommand(sqite_cmd1, con);
+                        int soldquantity = Convert.ToInt32(dtsale1.Rows[i]["quantity"].ToString());
+                        string stockquery = "select * from tbl_stock where item_id=" + itemid.ToString() + " order by  stock_id asc ";
+                        SQLiteCommand command1 = new SQLiteCommand(stockquery, con);
                         SQLiteDataAdapter comsalesdata11 = new SQLiteDataAdapter(command1);
                         DataTable dtsalee = new DataTable();
                         comsalesdata11.Fill(dtsalee);
@@ -1233,18 +1231,18 @@ namespace DESKTOP_POS
                             string newstockidd = "";
                             for (int j = 0; j < dtsalee.Rows.Count; j++)
                             {
-                                int quntiys1 = Convert.ToInt32(dtsalee.Rows[j]["quantity"].ToString());
+                                int batchquantity = Convert.ToInt32(dtsalee.Rows[j]["quantity"].ToString());
                                  newstockid = Convert.ToInt32(dtsalee.Rows[j]["stock_id"].ToString());
-                                if (quntiys1 >= quntitys)
+                                if (batchquantity >= soldquantity)
                                 {
-                                    newqnty = quntiys1 - quntitys;
+                                    newqnty = batchquantity - soldquantity;
                                     newstockidd = "Update tbl_stock  set quantity='" + newqnty.ToString() + "' where stock_id=" + newstockid.ToString();
                                     SQLiteCommand sqlists;
                                     sqlists = new SQLiteCommand(newstockidd, con);
                                     sqlists.ExecuteNonQuery();
                                     break;
                                 }
-                                else if (quntiys1 < quntitys)
+                                else if (batchquantity < soldquantity)
                                 {
                                     newqnty = 0;
                                     newstockidd = "Update tbl_stock  set quantity=" + newqnty.ToString() + " where stock_id=" + newstockid.ToString();
@@ -1254,7 +1252,7 @@ namespace DESKTOP_POS
 
 
 
-                                    quntitys = quntitys - quntiys1;
+                                    soldquantity = soldquantity - batchquantity;
 
 
                                 }
@@ -1282,8 +1280,8 @@ namespace DESKTOP_POS
         private void stockdecrement(int item_id, int quantity)
         {
             con.Open();
-            string sqite_cmd1 = "select * from tbl_stock where item_id=" + item_id.ToString() + " order by  stock_id asc ";
-            SQLiteCommand command1 = new SQLiteCommand(sqite_cmd1, con);
+            string stockquery = "select * from tbl_stock where item_id=" + item_id.ToString() + " order by  stock_id asc ";
+            SQLiteCommand command1 = new SQLiteCommand(stockquery, con);
             SQLiteDataAdapter comsalesdata11 = new SQLiteDataAdapter(command1);
             DataTable dtsalee = new DataTable();
             comsalesdata11.Fill(dtsalee);
@@ -1295,25 +1293,25 @@ namespace DESKTOP_POS
                 string newstockidd = "";
                 for (int j = 0; j < dtsalee.Rows.Count; j++)
                 {
-                    int quntiys1 = Convert.ToInt32(dtsalee.Rows[j]["quantity"].ToString());
+                    int batchquantity = Convert.ToInt32(dtsalee.Rows[j]["quantity"].ToString());
                       newstockid = Convert.ToInt32(dtsalee.Rows[j]["stock_id"].ToString());
-                    if (quntiys1 >= quantity)
+                    if (batchquantity >= quantity)
                     {
-                        newqnty = quntiys1 - quantity;
+                        newqnty = batchquantity - quantity;
                         newstockidd = "Update tbl_stock  set quantity='" + newqnty.ToString() + "' where stock_id=" + newstockid.ToString();
                         SQLiteCommand sqlists;
                         sqlists = new SQLiteCommand(newstockidd, con);
                         sqlists.ExecuteNonQuery();
                         break;
                     }
-                    else if (quntiys1 < quantity)
+                    else if (batchquantity < quantity)
                     {
                         newqnty = 0;
                         newstockidd = "Update tbl_stock  set quantity=" + newqnty.ToString() + " where stock_id=" + newstockid.ToString();
                         SQLiteCommand sqlists;
                         sqlists = new SQLiteCommand(newstockidd, con);
                         sqlists.ExecuteNonQuery();
-                        quantity = quantity - quntiys1;
+                        quantity = quantity - batchquantity;
                     }
 
 
@@ -1326,23 +1324,23 @@ namespace DESKTOP_POS
         private void stockincrement(int item_id,int stockid, int quantity)
         {
             
-            string sqite_cmd1 = "select * from tbl_stock where item_id=" + item_id.ToString() + " and stock_id==" + stockid.ToString() + " order by  stock_id asc ";
-            SQLiteCommand command1 = new SQLiteCommand(sqite_cmd1, con);
+            string stockquery = "select * from tbl_stock where item_id=" + item_id.ToString() + " and stock_id==" + stockid.ToString() + " order by  stock_id asc ";
+            SQLiteCommand command1 = new SQLiteCommand(stockquery, con);
             SQLiteDataAdapter comsalesdata11 = new SQLiteDataAdapter(command1);
             DataTable dtsalee = new DataTable();
             comsalesdata11.Fill(dtsalee);
             if (dtsalee.Rows.Count > 0)
             {
 
-                int olquntiy = 0, newqnty = 0;
+                int oldquantity = 0, newqnty = 0;
                 string newstockidd = "";
                 for (int j = 0; j < dtsalee.Rows.Count; j++)
                 {
-                     olquntiy = Convert.ToInt32(dtsalee.Rows[j]["quantity"].ToString());
+                     oldquantity = Convert.ToInt32(dtsalee.Rows[j]["quantity"].ToString());
 
                 }
 
-                newqnty = olquntiy + quantity;
+                newqnty = oldquantity + quantity;
 
 
                 newstockidd = "Update tbl_stock  set quantity=" + newqnty.ToString() + " where stock_id=" + stockid.ToString() + " and item_id=" + item_id.ToString();
